@@ -1,0 +1,838 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using SautinSoft;
+using System.Diagnostics;
+using Aspose.Email.Mapi;
+using Aspose.Email.Storage.Pst;
+using Aspose.Email.Storage;
+
+namespace Mbox2Pst
+{
+	public partial class frmMainControl : Form
+	{
+		/// <summary>
+		/// Converts every entry in fileList in mode 2, mirroring each entry's folders below the
+		/// output folder, then reports the outcome and opens the output folder.
+		/// </summary>
+		private void ExportEntriesMode2()
+		{
+			try
+			{
+				// Captured once and used below to cut the source prefix off each entry.
+				int length = this.sourcePath.Length;
+				for (int i = 0; i < this.fileList.Count; i++)
+				{
+					// This is checked once per entry, before the entry starts. An entry already
+					// handed to ReadFolderStructure is not interrupted here.
+					if (this.cancelRequested)
+					{
+						break;
+					}
+					if (this.isEvaluation)
+					{
+						// The check is on the index, so the evaluation edition processes at most
+						// 25 entries (0 to 24) of fileList.
+						if (i >= 25)
+						{
+							break;
+						}
+					}
+					string text = string.Empty;
+					int num = this.fileList[i].ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text = this.fileList[i].ToString().Substring(num + 1);
+						this.currentFileName = text;
+						// LastIndexOf keeps inner dots, so "a.b.mbox" becomes "a.b".
+						// currentFileName keeps the full name with its extension.
+						num = text.ToString().LastIndexOf('.');
+						if (num != -1)
+						{
+							text = text.ToString().Substring(0, num);
+						}
+					}
+					string path = string.Empty;
+					string text2 = string.Empty;
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						// The output root is named after the last segment of sourcePath, so
+						// "C:\Mail" under output "D:\Out" gives "D:\Out\Mail".
+						text2 = this.sourcePath.ToString().Substring(num + 1);
+						path = text2;
+						// A failure to create the root is ignored and path still names it.
+						// Directory.CreateDirectory below creates any missing parents of the
+						// nested folders itself.
+						try
+						{
+							path = this.outputPathTextBox.Text + '\\' + path;
+							if (!Directory.Exists(path))
+							{
+								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+							}
+						}
+						catch
+						{
+						}
+					}
+					else
+					{
+						path = this.outputPathTextBox.Text;
+					}
+					// Every entry is assumed to start with sourcePath plus one separator, and the
+					// rest is its path relative to the source root. With sourcePath "C:\Mail"
+					// (length 7) and entry "C:\Mail\2020\Q1\Inbox.mbox", this gives
+					// "2020\Q1\Inbox.mbox". A shorter entry throws, and the outer catch then ends
+					// the whole run.
+					string text3 = this.fileList[i].ToString().Substring(length + 1);
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					// When sourcePath has no backslash, this block is skipped. Every entry then
+					// lands directly in the output folder, with no subfolders mirrored.
+					if (num != -1)
+					{
+						// num still holds the non-negative index from the sourcePath check, which
+						// is what lets the loop start. Each pass peels one leading folder off
+						// text3 and appends it to path, creating that folder if it is absent.
+						// "2020\Q1\Inbox.mbox" ends with path "<out>\Mail\2020\Q1" and text3
+						// "Inbox.mbox".
+						while (num != -1)
+						{
+							num = text3.IndexOf('\\');
+							if (num == -1)
+							{
+								break;
+							}
+							string text4 = text3.Substring(0, num);
+							if (!Directory.Exists(path + '\\' + text4))
+							{
+								path = path + '\\' + text4;
+								// Unlike the root folder above, a failure here is not swallowed.
+								// It aborts the run through the outer catch.
+								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+							}
+							else
+							{
+								path = path + '\\' + text4;
+							}
+							text3 = text3.Remove(0, num + 1);
+						}
+					}
+					// The second argument is this method's mode number. The sibling methods differ
+					// only in this value, plus the Word session in modes 7 and 8.
+					this.ReadFolderStructure(i, 2, null, path, this.fileList[i].ToString(), "");
+				}
+				string text5;
+				if (this.cancelRequested)
+				{
+					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+				}
+				else
+				{
+					text5 = "Mailboxes are converted successfully" + "\n\n";
+				}
+				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string text6 = this.outputPathTextBox.Text;
+				this.SetVisibilityControlFalse();
+				TopMostMessageBox.Show(text5, this.messageCaption);
+				// The evaluation edition shows a second dialog after the summary and before the
+				// folder opens.
+				if (this.isEvaluation)
+				{
+					text5 = "For more details visit our website : http://www.mailtools.example";
+					DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				}
+				// This check uses the text box value as entered, untrimmed, while the summary
+				// shows the trimmed value.
+				if (Directory.Exists(text6))
+				{
+					// The path is quoted so that a folder with spaces reaches explorer as one
+					// argument.
+					Process.Start("explorer.exe", "\"" + text6 + "\"");
+				}
+				// A failure to start the derived target is ignored, so the summary already shown
+				// stands.
+				try
+				{
+					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+				}
+				catch
+				{
+				}
+			}
+			catch (Exception exception)
+			{
+				// Any unhandled failure stops the remaining entries and shows only the exception
+				// message. No summary is shown and no folder is opened.
+				DialogResult exception2 = MessageBox.Show(exception.Message);
+			}
+		}
+		/// <summary>
+		/// Same flow as ExportEntriesMode2, passing mode 1.
+		/// </summary>
+		private void ExportEntriesMode1()
+		{
+			try
+			{
+				int length = this.sourcePath.Length;
+				for (int i = 0; i < this.fileList.Count; i++)
+				{
+					if (this.cancelRequested)
+					{
+						break;
+					}
+					if (this.isEvaluation)
+					{
+						if (i >= 25)
+						{
+							break;
+						}
+					}
+					string text = string.Empty;
+					int num = this.fileList[i].ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text = this.fileList[i].ToString().Substring(num + 1);
+						this.currentFileName = text;
+						num = text.ToString().LastIndexOf('.');
+						if (num != -1)
+						{
+							text = text.ToString().Substring(0, num);
+						}
+					}
+					string path = string.Empty;
+					string text2 = string.Empty;
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text2 = this.sourcePath.ToString().Substring(num + 1);
+						path = text2;
+						try
+						{
+							path = this.outputPathTextBox.Text + '\\' + path;
+							if (!Directory.Exists(path))
+							{
+								Directory.CreateDirectory(path);
+							}
+						}
+						catch
+						{
+						}
+					}
+					else
+					{
+						path = this.outputPathTextBox.Text;
+					}
+					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// throws and ends the run.
+					string text3 = this.fileList[i].ToString().Substring(length + 1);
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						while (num != -1)
+						{
+							num = text3.IndexOf('\\');
+							if (num == -1)
+							{
+								break;
+							}
+							string text4 = text3.Substring(0, num);
+							if (!Directory.Exists(path + '\\' + text4))
+							{
+								path = path + '\\' + text4;
+								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+							}
+							else
+							{
+								path = path + '\\' + text4;
+							}
+							text3 = text3.Remove(0, num + 1);
+						}
+					}
+					this.ReadFolderStructure(i, 1, null, path, this.fileList[i].ToString(), "");
+				}
+				string text5;
+				if (this.cancelRequested)
+				{
+					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+				}
+				else
+				{
+					text5 = "Mailboxes are converted successfully" + "\n\n";
+				}
+				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string text6 = this.outputPathTextBox.Text;
+				this.SetVisibilityControlFalse();
+				TopMostMessageBox.Show(text5, this.messageCaption);
+				if (this.isEvaluation)
+				{
+					text5 = "For more details visit our website : http://www.mailtools.example";
+					DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				}
+				if (Directory.Exists(text6))
+				{
+					Process.Start("explorer.exe", "\"" + text6 + "\"");
+				}
+				try
+				{
+					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+				}
+				catch
+				{
+				}
+			}
+			catch (Exception exception)
+			{
+				DialogResult exception2 = MessageBox.Show(exception.Message);
+			}
+		}
+		/// <summary>
+		/// Same flow as ExportEntriesMode2, passing mode 5.
+		/// </summary>
+		private void ExportEntriesWhileMode5()
+		{
+			try
+			{
+				int length = this.sourcePath.Length;
+				for (int i = 0; i < this.fileList.Count; i++)
+				{
+					if (this.cancelRequested)
+					{
+						break;
+					}
+					if (this.isEvaluation)
+					{
+						if (i >= 25)
+						{
+							break;
+						}
+					}
+					string text = string.Empty;
+					int num = this.fileList[i].ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text = this.fileList[i].ToString().Substring(num + 1);
+						this.currentFileName = text;
+						num = text.ToString().LastIndexOf('.');
+						if (num != -1)
+						{
+							text = text.ToString().Substring(0, num);
+						}
+					}
+					string path = string.Empty;
+					string text2 = string.Empty;
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text2 = this.sourcePath.ToString().Substring(num + 1);
+						path = text2;
+						try
+						{
+							path = this.outputPathTextBox.Text + '\\' + path;
+							if (!Directory.Exists(path))
+							{
+								Directory.CreateDirectory(path);
+							}
+						}
+						catch
+						{
+						}
+					}
+					else
+					{
+						path = this.outputPathTextBox.Text;
+					}
+					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// throws and ends the run.
+					string text3 = this.fileList[i].ToString().Substring(length + 1);
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						while (num != -1)
+						{
+							num = text3.IndexOf('\\');
+							if (num == -1)
+							{
+								break;
+							}
+							string text4 = text3.Substring(0, num);
+							if (!Directory.Exists(path + '\\' + text4))
+							{
+								path = path + '\\' + text4;
+								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+							}
+							else
+							{
+								path = path + '\\' + text4;
+							}
+							text3 = text3.Remove(0, num + 1);
+						}
+					}
+					this.ReadFolderStructure(i, 5, null, path, this.fileList[i].ToString(), "");
+				}
+				string text5;
+				if (this.cancelRequested)
+				{
+					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+				}
+				else
+				{
+					text5 = "Mailboxes are converted successfully" + "\n\n";
+				}
+				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string text6 = this.outputPathTextBox.Text;
+				this.SetVisibilityControlFalse();
+				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				if (this.isEvaluation)
+				{
+					text5 = "For more details visit our website : http://www.mailtools.example";
+					dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				}
+				if (Directory.Exists(text6))
+				{
+					Process process = Process.Start("explorer.exe", "\"" + text6 + "\"");
+				}
+				try
+				{
+					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+				}
+				catch
+				{
+				}
+			}
+			catch (Exception exception)
+			{
+				DialogResult exception2 = MessageBox.Show(exception.Message);
+			}
+		}
+		/// <summary>
+		/// Same flow as ExportEntriesMode2, passing mode 6.
+		/// </summary>
+		private void ExportEntriesMode6()
+		{
+			try
+			{
+				int length = this.sourcePath.Length;
+				for (int i = 0; i < this.fileList.Count; i++)
+				{
+					if (this.cancelRequested)
+					{
+						break;
+					}
+					if (this.isEvaluation)
+					{
+						if (i >= 25)
+						{
+							break;
+						}
+					}
+					string text = string.Empty;
+					int num = this.fileList[i].ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text = this.fileList[i].ToString().Substring(num + 1);
+						this.currentFileName = text;
+						num = text.ToString().LastIndexOf('.');
+						if (num != -1)
+						{
+							text = text.ToString().Substring(0, num);
+						}
+					}
+					string path = string.Empty;
+					string text2 = string.Empty;
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text2 = this.sourcePath.ToString().Substring(num + 1);
+						path = text2;
+						try
+						{
+							path = this.outputPathTextBox.Text + '\\' + path;
+							if (!Directory.Exists(path))
+							{
+								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+							}
+						}
+						catch
+						{
+						}
+					}
+					else
+					{
+						path = this.outputPathTextBox.Text;
+					}
+					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// throws and ends the run.
+					string text3 = this.fileList[i].ToString().Substring(length + 1);
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						while (num != -1)
+						{
+							num = text3.IndexOf('\\');
+							if (num == -1)
+							{
+								break;
+							}
+							string text4 = text3.Substring(0, num);
+							if (!Directory.Exists(path + '\\' + text4))
+							{
+								path = path + '\\' + text4;
+								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+							}
+							else
+							{
+								path = path + '\\' + text4;
+							}
+							text3 = text3.Remove(0, num + 1);
+						}
+					}
+					this.ReadFolderStructure(i, 6, null, path, this.fileList[i].ToString(), "");
+				}
+				string text5;
+				if (this.cancelRequested)
+				{
+					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+				}
+				else
+				{
+					text5 = "Mailboxes are converted successfully" + "\n\n";
+				}
+				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string text6 = this.outputPathTextBox.Text;
+				this.SetVisibilityControlFalse();
+				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				if (this.isEvaluation)
+				{
+					text5 = "For more details visit our website : http://www.mailtools.example";
+					dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				}
+				if (Directory.Exists(text6))
+				{
+					Process process = Process.Start("explorer.exe", "\"" + text6 + "\"");
+				}
+				try
+				{
+					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+				}
+				catch
+				{
+				}
+			}
+			catch (Exception exception)
+			{
+				DialogResult exception2 = MessageBox.Show(exception.Message);
+			}
+		}
+		/// <summary>
+		/// Same flow as ExportEntriesMode2, passing mode 7, but inside a Word session that is
+		/// opened before the loop and closed after it.
+		/// </summary>
+		private void ExportEntriesWordMode7()
+		{
+			try
+			{
+				try
+				{
+					this.OfficeConverter = new UseOffice();
+					this.OfficeConverter.Serial = "YOUR-USEOFFICE-SERIAL";
+				}
+				catch
+				{
+				}
+				// An exception thrown here is swallowed, so the loop still runs even if Word could
+				// not be started.
+				try
+				{
+					int num = this.OfficeConverter.InitWord();
+					// A result of 4 ends the method before any entry is processed, with no summary
+					// and no folder opened. Every other result goes on to the loop.
+					if (num == 4)
+					{
+						string message = "Failed to initialize Microsoft Word Instance.";
+						TopMostMessageBox.Show(message, this.messageCaption);
+						return;
+					}
+				}
+				catch
+				{
+				}
+				int length = this.sourcePath.Length;
+				for (int i = 0; i < this.fileList.Count; i++)
+				{
+					if (this.cancelRequested)
+					{
+						break;
+					}
+					if (this.isEvaluation)
+					{
+						if (i >= 25)
+						{
+							break;
+						}
+					}
+					string text = string.Empty;
+					int num = this.fileList[i].ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text = this.fileList[i].ToString().Substring(num + 1);
+						this.currentFileName = text;
+						num = text.ToString().LastIndexOf('.');
+						if (num != -1)
+						{
+							text = text.ToString().Substring(0, num);
+						}
+					}
+					string path = string.Empty;
+					string text2 = string.Empty;
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text2 = this.sourcePath.ToString().Substring(num + 1);
+						path = text2;
+						try
+						{
+							path = this.outputPathTextBox.Text + '\\' + path;
+							if (!Directory.Exists(path))
+							{
+								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+							}
+						}
+						catch
+						{
+						}
+					}
+					else
+					{
+						path = this.outputPathTextBox.Text;
+					}
+					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// throws and ends the run.
+					string text3 = this.fileList[i].ToString().Substring(length + 1);
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						while (num != -1)
+						{
+							num = text3.IndexOf('\\');
+							if (num == -1)
+							{
+								break;
+							}
+							string text4 = text3.Substring(0, num);
+							if (!Directory.Exists(path + '\\' + text4))
+							{
+								path = path + '\\' + text4;
+								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+							}
+							else
+							{
+								path = path + '\\' + text4;
+							}
+							text3 = text3.Remove(0, num + 1);
+						}
+					}
+					this.ReadFolderStructure(i, 7, null, path, this.fileList[i].ToString(), "");
+				}
+				// This is reached only when the loop finishes without an exception; the early
+				// return and the outer catch both skip it. Closing Word before the dialogs means
+				// it is not held while the user reads them.
+				try
+				{
+					this.OfficeConverter.CloseWord();
+				}
+				catch
+				{
+				}
+				string text5;
+				if (this.cancelRequested)
+				{
+					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+				}
+				else
+				{
+					text5 = "Mailboxes are converted successfully" + "\n\n";
+				}
+				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string text6 = this.outputPathTextBox.Text;
+				this.SetVisibilityControlFalse();
+				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				if (this.isEvaluation)
+				{
+					text5 = "For more details visit our website : http://www.mailtools.example";
+					dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				}
+				if (Directory.Exists(text6))
+				{
+					Process process = Process.Start("explorer.exe", "\"" + text6 + "\"");
+				}
+				try
+				{
+					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+				}
+				catch
+				{
+				}
+			}
+			catch (Exception exception)
+			{
+				DialogResult exception2 = MessageBox.Show(exception.Message);
+			}
+		}
+		/// <summary>
+		/// Same flow as ExportEntriesWordMode7, passing mode 8.
+		/// </summary>
+		private void ExportEntriesWordWhileMode8()
+		{
+			try
+			{
+				try
+				{
+					this.OfficeConverter = new UseOffice();
+					this.OfficeConverter.Serial = "YOUR-USEOFFICE-SERIAL";
+				}
+				catch
+				{
+				}
+				// An exception thrown here is swallowed, so the loop still runs even if Word could
+				// not be started.
+				try
+				{
+					int num = this.OfficeConverter.InitWord();
+					// A result of 4 ends the method before any entry is processed. Every other
+					// result goes on to the loop.
+					if (num == 4)
+					{
+						string message = "Failed to initialize Microsoft Word Instance.";
+						TopMostMessageBox.Show(message, this.messageCaption);
+						return;
+					}
+				}
+				catch
+				{
+				}
+				int length = this.sourcePath.Length;
+				for (int i = 0; i < this.fileList.Count; i++)
+				{
+					if (this.cancelRequested)
+					{
+						break;
+					}
+					if (this.isEvaluation)
+					{
+						if (i >= 25)
+						{
+							break;
+						}
+					}
+					string text = string.Empty;
+					int num = this.fileList[i].ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text = this.fileList[i].ToString().Substring(num + 1);
+						this.currentFileName = text;
+						num = text.ToString().LastIndexOf('.');
+						if (num != -1)
+						{
+							text = text.ToString().Substring(0, num);
+						}
+					}
+					string path = string.Empty;
+					string text2 = string.Empty;
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						text2 = this.sourcePath.ToString().Substring(num + 1);
+						path = text2;
+						try
+						{
+							path = this.outputPathTextBox.Text + '\\' + path;
+							if (!Directory.Exists(path))
+							{
+								Directory.CreateDirectory(path);
+							}
+						}
+						catch
+						{
+						}
+					}
+					else
+					{
+						path = this.outputPathTextBox.Text;
+					}
+					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// throws and ends the run.
+					string text3 = this.fileList[i].ToString().Substring(length + 1);
+					num = this.sourcePath.ToString().LastIndexOf('\\');
+					if (num != -1)
+					{
+						while (num != -1)
+						{
+							num = text3.IndexOf('\\');
+							if (num == -1)
+							{
+								break;
+							}
+							string text4 = text3.Substring(0, num);
+							if (!Directory.Exists(path + '\\' + text4))
+							{
+								path = path + '\\' + text4;
+								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+							}
+							else
+							{
+								path = path + '\\' + text4;
+							}
+							text3 = text3.Remove(0, num + 1);
+						}
+					}
+					this.ReadFolderStructure(i, 8, null, path, this.fileList[i].ToString(), "");
+				}
+				// This is reached only when the loop finishes without an exception. Word is closed
+				// before the dialogs below.
+				try
+				{
+					this.OfficeConverter.CloseWord();
+				}
+				catch
+				{
+				}
+				string text5;
+				if (this.cancelRequested)
+				{
+					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+				}
+				else
+				{
+					text5 = "Mailboxes are converted successfully" + "\n\n";
+				}
+				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string text6 = this.outputPathTextBox.Text;
+				this.SetVisibilityControlFalse();
+				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				if (this.isEvaluation)
+				{
+					text5 = "For more details visit our website : http://www.mailtools.example";
+					dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				}
+				if (Directory.Exists(text6))
+				{
+					Process process = Process.Start("explorer.exe", "\"" + text6 + "\"");
+				}
+				try
+				{
+					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+				}
+				catch
+				{
+				}
+			}
+			catch (Exception exception)
+			{
+				DialogResult exception2 = MessageBox.Show(exception.Message);
+			}
+		}
+	}
+}
