@@ -367,5 +367,15 @@ namespace Mbox2Pst
 				ResetControls();
 			}
 		}
+
+		private void ResetControls()
+		{
+			ShowAsFinished();
+		}
+
+		private string GetFolderPath(string outputPath)
+		{
+			return getFoldersPath(outputPath);
+		}
 	}
 }

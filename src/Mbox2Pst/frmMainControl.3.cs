@@ -5,9 +5,6 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using SautinSoft;
 using System.Diagnostics;
-using Aspose.Email.Mapi;
-using Aspose.Email.Storage.Pst;
-using Aspose.Email.Storage;
 
 namespace Mbox2Pst
 {
@@ -833,6 +830,16 @@ namespace Mbox2Pst
 			{
 				DialogResult exception2 = MessageBox.Show(exception.Message);
 			}
+		}
+
+		private void SetVisibilityControlFalse()
+		{
+			this.ShowAsFinished();
+		}
+
+		private string ReplaceOutFileExtn(string outputPath)
+		{
+			return this.getFoldersPath(outputPath);
 		}
 	}
 }

@@ -4,7 +4,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Collections.Generic;
 
-using UseOffice;
+using strings = ResourceSupport.LocalizedStrings;
 using Aspose.Email.Formats.Mbox;
 using Aspose.Email;
 namespace Mbox2Pst
@@ -299,6 +299,16 @@ namespace Mbox2Pst
             {
                 System.Windows.Forms.MessageBox.Show(exc.Message);
             }
+        }
+
+        private void ReleaseResourceForControl()
+        {
+            ShowAsFinished();
+        }
+
+        private string structsFileName(string outputPath)
+        {
+            return getFoldersPath(outputPath);
         }
     }
 }

@@ -47,5 +47,37 @@ namespace ResourceSupport
 		internal LocalizedStrings()
 		{
 		}
+
+		internal static string importreport
+		{
+			get
+			{
+				return ResourceManager.GetString("importreport", resourceCulture);
+			}
+		}
+
+		internal static string ExportReport
+		{
+			get
+			{
+				return ResourceManager.GetString("ExportReport", resourceCulture);
+			}
+		}
+
+		internal static string FileLocation
+		{
+			get
+			{
+				return ResourceManager.GetString("FileLocation", resourceCulture);
+			}
+		}
+
+		internal static string wtrmsg
+		{
+			get
+			{
+				return ResourceManager.GetString("wtrmsg", resourceCulture);
+			}
+		}
 	}
 }
