@@ -169,7 +169,6 @@ namespace Mbox2Pst
 			fileNameLabel.Visible = true;
 			actionButton.Visible = true;
 			workerThread = new Thread(job);
-			workerThread.IsBackground = true;
 			workerThread.Start();
 		}
 
