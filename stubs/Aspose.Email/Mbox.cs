@@ -11,17 +11,23 @@ using MimeKit;
 namespace Aspose.Email.Formats.Mbox
 {
 	/// <summary>
-	/// Reads an MBOX file one message after another.
+	/// Reads an MBOX file one message after another. MimeKit splits the file into messages; each
+	/// message's lines that start with "From " after one or more '>' then lose one '>'.
 	/// </summary>
 	public class MboxrdStorageReader : IDisposable
 	{
 		private readonly FileStream stream;
+		private readonly FileStream raw;
 		private readonly MimeParser parser;
+		private long begin, end;
 
 		public MboxrdStorageReader(string path)
 		{
 			stream = File.OpenRead(path);
+			raw = File.OpenRead(path);
 			parser = new MimeParser(stream, MimeFormat.Mbox);
+			// The outermost message ends last.
+			parser.MimeMessageEnd += (sender, args) => { begin = args.BeginOffset; end = args.EndOffset; };
 		}
 
 		/// <summary>
@@ -29,12 +35,19 @@ namespace Aspose.Email.Formats.Mbox
 		/// </summary>
 		public MailMessage ReadNextMessage()
 		{
-			return parser.IsEndOfStream ? null : new MailMessage(parser.ParseMessage());
+			if (parser.IsEndOfStream)
+				return null;
+			parser.ParseMessage();
+			raw.Position = begin;
+			byte[] stored = new BinaryReader(raw).ReadBytes((int)(end - begin));
+			string text = Regex.Replace(MboxrdStorageWriter.Bytes.GetString(stored), "^>(>*From )", "$1", RegexOptions.Multiline);
+			return new MailMessage(MimeMessage.Load(new MemoryStream(MboxrdStorageWriter.Bytes.GetBytes(text))));
 		}
 
 		public void Dispose()
 		{
 			stream.Dispose();
+			raw.Dispose();
 		}
 	}
 
@@ -45,7 +58,7 @@ namespace Aspose.Email.Formats.Mbox
 	public class MboxrdStorageWriter : IDisposable
 	{
 		// Latin-1 maps every byte to one character and back, so 8-bit messages pass unchanged.
-		private static readonly Encoding Bytes = Encoding.GetEncoding(28591);
+		internal static readonly Encoding Bytes = Encoding.GetEncoding(28591);
 		private readonly FileStream stream;
 
 		public MboxrdStorageWriter(string path)

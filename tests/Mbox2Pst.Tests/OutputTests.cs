@@ -60,6 +60,8 @@ namespace Mbox2Pst.Tests
 					case 2:
 						Assert.Contains("Subject: Subject 1\n", File.ReadAllText(first));
 						Assert.Contains("Subject: Subject 2\n", File.ReadAllText(Path.Combine(output, "2.eml")));
+						Assert.Contains("\nFrom quoted\n", File.ReadAllText(first));
+						Assert.DoesNotContain(">From", File.ReadAllText(first));
 						break;
 					case 3:
 						string emlx = File.ReadAllText(first);
@@ -72,7 +74,8 @@ namespace Mbox2Pst.Tests
 						break;
 					case 4:
 						string mbox = Path.Combine(output, "Result.mbox");
-						Assert.Contains("\n>>From quoted\n", File.ReadAllText(mbox));
+						Assert.Contains("\n>From quoted\n", File.ReadAllText(mbox));
+						Assert.DoesNotContain(">>From", File.ReadAllText(mbox));
 						using (MboxrdStorageReader reader = new MboxrdStorageReader(mbox))
 						{
 							Assert.Equal("Subject 1", reader.ReadNextMessage().Subject);
