@@ -42,10 +42,10 @@ namespace Mbox2Pst
 				outputFolderName = "Export Report";
 				// The stamp is day, month, four-digit year, hour and minute, so each run proposes
 				// a new name.
-				string text = DateTime.Now.ToString("_ddMMyyyyhhmm");
-				string text2 = "/PELVOVIA_EMLPST_Report" + text;
+				string text = DateTime.Now.ToString("_ddMMyyyyHHmm");
+				string text2 = "PELVOVIA_EMLPST_Report" + text;
 				saveFileDialog.FileName = text2;
-				outputPathTextBox.Text = outputPathTextBox.Text + "//PELVOVIA_EMLPST_Export_Report" + text2 + ".csv";
+				outputPathTextBox.Text = outputPathTextBox.Text + "//" + text2 + ".csv";
 			}
 			else
 			{
@@ -58,7 +58,7 @@ namespace Mbox2Pst
 				{
 					dateComboBox.Enabled = true;
 				}
-				string text3 = DateTime.Now.ToString("_ddMMyyyyhhmm");
+				string text3 = DateTime.Now.ToString("_ddMMyyyyHHmm");
 				string text4 = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 				text4 += "//PELVOVIA_EMLPST_Result" + text3;
 				outputPathTextBox.Text = text4;

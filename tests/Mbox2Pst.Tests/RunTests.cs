@@ -20,6 +20,21 @@ namespace Mbox2Pst.Tests
 		}
 
 		[Fact]
+		public void TheFirstOutlookVersionProposesAReportFileOnTheDesktop()
+		{
+			using (Window window = new Window())
+			{
+				ComboBox versions = window.Get<ComboBox>("formatComboBox");
+				versions.SelectedIndex = 1;
+				versions.SelectedIndex = 0;
+
+				string proposed = window.Get<TextBox>("outputPathTextBox").Text;
+				Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Path.GetDirectoryName(proposed));
+				Assert.StartsWith("PELVOVIA_EMLPST_Report_", Path.GetFileName(proposed));
+			}
+		}
+
+		[Fact]
 		public void APstRunFromTheWindowListsEveryMessageOfTheMailbox()
 		{
 			using (Window window = new Window())
