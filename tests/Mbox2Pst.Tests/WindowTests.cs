@@ -46,6 +46,10 @@ namespace Mbox2Pst.Tests
 				window.Mailbox("sub/Inbox", 1);
 				File.WriteAllText(Path.Combine(window.Folder, "c.PDF"), "");
 				File.WriteAllText(Path.Combine(window.Folder, "sub/d.sql"), "");
+				// A folder with nothing to list leaves the grid as at the start.
+				window.Get<TextBox>("sourceFolderTextBox").Text = Directory.CreateDirectory(Path.Combine(window.Folder, "empty")).FullName;
+				window.Call("LoadFiles", "directory", null);
+				Assert.Equal("0 Files", window.Get<Label>("countLabel").Text);
 				window.Get<TextBox>("sourceFolderTextBox").Text = window.Folder;
 
 				window.Call("LoadFiles", "directory", null);
