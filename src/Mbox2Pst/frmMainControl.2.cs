@@ -251,7 +251,7 @@ namespace Mbox2Pst
 				var personalStorage = PersonalStorage.Create(outputPathTextBox.Text.Trim(),
 				                                             FileFormatVersion.Unicode);
 				personalStorage.Store.ChangeDisplayName(saveFileDialog.FileName);
-				var length = sourcePath.Length;
+				var length = sourcePath.TrimEnd('\\').Length;
 				var num = 0;
 				while (num < fileList.Count)
 				{

@@ -19,7 +19,7 @@ namespace Mbox2Pst
 			try
 			{
 				// Captured once and used below to cut the source prefix off each entry.
-				int length = this.sourcePath.Length;
+				int length = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					// This is checked once per entry, before the entry starts. An entry already
@@ -173,7 +173,7 @@ namespace Mbox2Pst
 		{
 			try
 			{
-				int length = this.sourcePath.Length;
+				int length = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)
@@ -292,7 +292,7 @@ namespace Mbox2Pst
 		{
 			try
 			{
-				int length = this.sourcePath.Length;
+				int length = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)
@@ -411,7 +411,7 @@ namespace Mbox2Pst
 		{
 			try
 			{
-				int length = this.sourcePath.Length;
+				int length = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)
@@ -556,7 +556,7 @@ namespace Mbox2Pst
 				catch
 				{
 				}
-				int length = this.sourcePath.Length;
+				int length = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)
@@ -710,7 +710,7 @@ namespace Mbox2Pst
 				catch
 				{
 				}
-				int length = this.sourcePath.Length;
+				int length = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)

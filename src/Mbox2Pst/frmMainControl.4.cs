@@ -19,7 +19,7 @@ namespace Mbox2Pst
         {
             try
             {
-                int IptPathLength = sourcePath.Length;
+                int IptPathLength = sourcePath.TrimEnd('\\').Length;
 
                 int s = 0;
                 while (s < fileList.Count)
@@ -179,7 +179,7 @@ namespace Mbox2Pst
         {
             try
             {
-                int IptPathLength = sourcePath.Length;
+                int IptPathLength = sourcePath.TrimEnd('\\').Length;
 
                 int s = 0;
                 while (s < fileList.Count)
