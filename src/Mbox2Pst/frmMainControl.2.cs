@@ -246,10 +246,11 @@ namespace Mbox2Pst
 
 		private void ExportMailboxToPst()
 		{
+			PersonalStorage personalStorage = null;
 			try
 			{
-				var personalStorage = PersonalStorage.Create(outputPathTextBox.Text.Trim(),
-				                                             FileFormatVersion.Unicode);
+				personalStorage = PersonalStorage.Create(outputPathTextBox.Text.Trim(),
+				                                         FileFormatVersion.Unicode);
 				personalStorage.Store.ChangeDisplayName(saveFileDialog.FileName);
 				var length = sourcePath.TrimEnd('\\').Length;
 				var num = 0;
@@ -363,6 +364,10 @@ namespace Mbox2Pst
 			}
 			catch (Exception ex)
 			{
+				if (personalStorage != null)
+				{
+					personalStorage.Dispose();
+				}
 				MessageBox.Show(ex.Message);
 				ResetControls();
 			}

@@ -634,8 +634,8 @@ namespace Mbox2Pst
 					this.ReadFolderStructure(i, 7, null, path, this.fileList[i].ToString(), "");
 				}
 				// This is reached only when the loop finishes without an exception; the early
-				// return and the outer catch both skip it. Closing Word before the dialogs means
-				// it is not held while the user reads them.
+				// return skips it, and the outer catch closes Word itself. Closing Word before the
+				// dialogs means it is not held while the user reads them.
 				try
 				{
 					this.OfficeConverter.CloseWord();
@@ -675,6 +675,13 @@ namespace Mbox2Pst
 			}
 			catch (Exception exception)
 			{
+				try
+				{
+					this.OfficeConverter.CloseWord();
+				}
+				catch
+				{
+				}
 				DialogResult exception2 = MessageBox.Show(exception.Message);
 			}
 		}
@@ -787,8 +794,8 @@ namespace Mbox2Pst
 					}
 					this.ReadFolderStructure(i, 8, null, path, this.fileList[i].ToString(), "");
 				}
-				// This is reached only when the loop finishes without an exception. Word is closed
-				// before the dialogs below.
+				// This is reached only when the loop finishes without an exception; the outer
+				// catch closes Word itself. Word is closed before the dialogs below.
 				try
 				{
 					this.OfficeConverter.CloseWord();
@@ -828,6 +835,13 @@ namespace Mbox2Pst
 			}
 			catch (Exception exception)
 			{
+				try
+				{
+					this.OfficeConverter.CloseWord();
+				}
+				catch
+				{
+				}
 				DialogResult exception2 = MessageBox.Show(exception.Message);
 			}
 		}

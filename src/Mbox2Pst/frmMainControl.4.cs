@@ -166,7 +166,12 @@ namespace Mbox2Pst
             catch (Exception exc)
             {
                 // Any exception from the loop stops the remaining files and skips the report and
-                // the folder opening.
+                // the folder opening. The writer is still closed, so the next run starts a new file.
+                if (this.MboxWriter != null)
+                {
+                    this.MboxWriter.Dispose();
+                    MboxWriter = null;
+                }
                 System.Windows.Forms.DialogResult dr1 = System.Windows.Forms.MessageBox.Show(exc.Message);
             }
         }
