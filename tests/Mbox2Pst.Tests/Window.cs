@@ -105,7 +105,18 @@ namespace Mbox2Pst.Tests
 
 		private void CloseOtherForms()
 		{
-			foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+			Form[] forms;
+			// The worker opens its message boxes on its own thread, which can change the list while
+			// it is copied here; the next call copies it again.
+			try
+			{
+				forms = Application.OpenForms.Cast<Form>().ToArray();
+			}
+			catch (InvalidOperationException)
+			{
+				return;
+			}
+			foreach (Form open in forms)
 				if (open != Form && open.IsHandleCreated)
 					open.BeginInvoke(new MethodInvoker(open.Close));
 		}
