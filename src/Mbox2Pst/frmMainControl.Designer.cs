@@ -23,24 +23,24 @@ namespace Mbox2Pst {
             descriptionLabel = new System.Windows.Forms.Label();
             fileGrid = new System.Windows.Forms.DataGridView();
             optionsGroup = new System.Windows.Forms.GroupBox();
-            logoPictureBox = new System.Windows.Forms.PictureBox();
+            convertPictureBox = new System.Windows.Forms.PictureBox();
             upgradePictureBox = new System.Windows.Forms.PictureBox();
-            addFilesButton = new System.Windows.Forms.Button();
-            actionButton = new System.Windows.Forms.Button();
-            bannerPictureBox = new System.Windows.Forms.PictureBox();
-            iconPictureBox = new System.Windows.Forms.PictureBox();
+            addFolderButton = new System.Windows.Forms.Button();
+            stopButton = new System.Windows.Forms.Button();
+            addFilesPictureBox = new System.Windows.Forms.PictureBox();
+            stopPictureBox = new System.Windows.Forms.PictureBox();
             outputPathTextBox = new System.Windows.Forms.TextBox();
             buyPictureBox = new System.Windows.Forms.PictureBox();
             removeAllButton = new System.Windows.Forms.Button();
             helpPictureBox = new System.Windows.Forms.PictureBox();
-            formatComboBox = new System.Windows.Forms.ComboBox();
-            dateComboBox = new System.Windows.Forms.ComboBox();
+            outlookVersionComboBox = new System.Windows.Forms.ComboBox();
+            outputFormatComboBox = new System.Windows.Forms.ComboBox();
             formatLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)fileGrid).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)logoPictureBox).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)convertPictureBox).BeginInit();
             ((System.ComponentModel.ISupportInitialize)upgradePictureBox).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)bannerPictureBox).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)iconPictureBox).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)addFilesPictureBox).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)stopPictureBox).BeginInit();
             ((System.ComponentModel.ISupportInitialize)buyPictureBox).BeginInit();
             ((System.ComponentModel.ISupportInitialize)helpPictureBox).BeginInit();
             this.SuspendLayout();
@@ -190,14 +190,14 @@ namespace Mbox2Pst {
             // 
             // OutlookPanel1
             // 
-            logoPictureBox.BackColor = System.Drawing.Color.Transparent;
-            logoPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            logoPictureBox.Location = new System.Drawing.Point(257, 168);
-            logoPictureBox.Name = "OutlookPanel1";
-            logoPictureBox.Size = new System.Drawing.Size(148, 34);
-            logoPictureBox.TabIndex = 68;
-            logoPictureBox.TabStop = false;
-            logoPictureBox.Click += new System.EventHandler(this.LogoPictureBoxClick);
+            convertPictureBox.BackColor = System.Drawing.Color.Transparent;
+            convertPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            convertPictureBox.Location = new System.Drawing.Point(257, 168);
+            convertPictureBox.Name = "OutlookPanel1";
+            convertPictureBox.Size = new System.Drawing.Size(148, 34);
+            convertPictureBox.TabIndex = 68;
+            convertPictureBox.TabStop = false;
+            convertPictureBox.Click += new System.EventHandler(this.ConvertPictureBoxClick);
             // 
             // ThunderbirdPanel1
             // 
@@ -212,58 +212,58 @@ namespace Mbox2Pst {
             // 
             // button1
             // 
-            addFilesButton.BackColor = System.Drawing.Color.White;
-            addFilesButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            addFilesButton.Enabled = false;
-            addFilesButton.FlatAppearance.BorderSize = 0;
-            addFilesButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            addFilesButton.ForeColor = System.Drawing.Color.White;
-            addFilesButton.Location = new System.Drawing.Point(157, 409);
-            addFilesButton.Margin = new System.Windows.Forms.Padding(4);
-            addFilesButton.Name = "button1";
-            addFilesButton.Size = new System.Drawing.Size(193, 47);
-            addFilesButton.TabIndex = 78;
-            addFilesButton.UseVisualStyleBackColor = false;
-            addFilesButton.Click += new System.EventHandler(this.AddFilesButtonClick);
+            addFolderButton.BackColor = System.Drawing.Color.White;
+            addFolderButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            addFolderButton.Enabled = false;
+            addFolderButton.FlatAppearance.BorderSize = 0;
+            addFolderButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            addFolderButton.ForeColor = System.Drawing.Color.White;
+            addFolderButton.Location = new System.Drawing.Point(157, 409);
+            addFolderButton.Margin = new System.Windows.Forms.Padding(4);
+            addFolderButton.Name = "button1";
+            addFolderButton.Size = new System.Drawing.Size(193, 47);
+            addFolderButton.TabIndex = 78;
+            addFolderButton.UseVisualStyleBackColor = false;
+            addFolderButton.Click += new System.EventHandler(this.AddFolderButtonClick);
             // 
             // button2
             // 
-            actionButton.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
-            actionButton.FlatAppearance.BorderColor = System.Drawing.Color.RoyalBlue;
-            actionButton.FlatAppearance.BorderSize = 0;
-            actionButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            actionButton.Font = new System.Drawing.Font("Segoe UI Semibold", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            actionButton.ForeColor = System.Drawing.Color.White;
-            actionButton.Location = new System.Drawing.Point(520, 345);
-            actionButton.Name = "button2";
-            actionButton.Size = new System.Drawing.Size(121, 36);
-            actionButton.TabIndex = 85;
-            actionButton.Text = "Stop";
-            actionButton.UseVisualStyleBackColor = false;
-            actionButton.Visible = false;
-            actionButton.Click += new System.EventHandler(this.ActionButtonClick);
+            stopButton.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
+            stopButton.FlatAppearance.BorderColor = System.Drawing.Color.RoyalBlue;
+            stopButton.FlatAppearance.BorderSize = 0;
+            stopButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            stopButton.Font = new System.Drawing.Font("Segoe UI Semibold", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            stopButton.ForeColor = System.Drawing.Color.White;
+            stopButton.Location = new System.Drawing.Point(520, 345);
+            stopButton.Name = "button2";
+            stopButton.Size = new System.Drawing.Size(121, 36);
+            stopButton.TabIndex = 85;
+            stopButton.Text = "Stop";
+            stopButton.UseVisualStyleBackColor = false;
+            stopButton.Visible = false;
+            stopButton.Click += new System.EventHandler(this.StopButtonClick);
             // 
             // OutlookPanel2
             // 
-            bannerPictureBox.BackColor = System.Drawing.Color.Transparent;
-            bannerPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            bannerPictureBox.Location = new System.Drawing.Point(84, 168);
-            bannerPictureBox.Name = "OutlookPanel2";
-            bannerPictureBox.Size = new System.Drawing.Size(133, 34);
-            bannerPictureBox.TabIndex = 88;
-            bannerPictureBox.TabStop = false;
-            bannerPictureBox.Click += new System.EventHandler(this.BannerPictureBoxClick);
+            addFilesPictureBox.BackColor = System.Drawing.Color.Transparent;
+            addFilesPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            addFilesPictureBox.Location = new System.Drawing.Point(84, 168);
+            addFilesPictureBox.Name = "OutlookPanel2";
+            addFilesPictureBox.Size = new System.Drawing.Size(133, 34);
+            addFilesPictureBox.TabIndex = 88;
+            addFilesPictureBox.TabStop = false;
+            addFilesPictureBox.Click += new System.EventHandler(this.AddFilesPictureBoxClick);
             // 
             // StopProcess
             // 
-            iconPictureBox.BackColor = System.Drawing.Color.Transparent;
-            iconPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            iconPictureBox.Location = new System.Drawing.Point(521, 345);
-            iconPictureBox.Name = "StopProcess";
-            iconPictureBox.Size = new System.Drawing.Size(118, 36);
-            iconPictureBox.TabIndex = 89;
-            iconPictureBox.TabStop = false;
-            iconPictureBox.Click += new System.EventHandler(this.IconPictureBoxClick);
+            stopPictureBox.BackColor = System.Drawing.Color.Transparent;
+            stopPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            stopPictureBox.Location = new System.Drawing.Point(521, 345);
+            stopPictureBox.Name = "StopProcess";
+            stopPictureBox.Size = new System.Drawing.Size(118, 36);
+            stopPictureBox.TabIndex = 89;
+            stopPictureBox.TabStop = false;
+            stopPictureBox.Click += new System.EventHandler(this.StopPictureBoxClick);
             // 
             // textBox2
             // 
@@ -300,7 +300,7 @@ namespace Mbox2Pst {
             removeAllButton.Size = new System.Drawing.Size(193, 48);
             removeAllButton.TabIndex = 92;
             removeAllButton.UseVisualStyleBackColor = false;
-            removeAllButton.Click += new System.EventHandler(this.OnFormShown);
+            removeAllButton.Click += new System.EventHandler(this.RemoveAllButtonClick);
             // 
             // pictureBox4
             // 
@@ -315,10 +315,10 @@ namespace Mbox2Pst {
             // 
             // comboBox1
             // 
-            formatComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            formatComboBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            formatComboBox.FormattingEnabled = true;
-            formatComboBox.Items.AddRange(new object[] {
+            outlookVersionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            outlookVersionComboBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            outlookVersionComboBox.FormattingEnabled = true;
+            outlookVersionComboBox.Items.AddRange(new object[] {
             "Outlook 1997",
             "Outlook 1998",
             "Outlook 2000",
@@ -330,18 +330,18 @@ namespace Mbox2Pst {
             "Outlook 2016",
             "Outlook 2019",
             "Outlook 2021"});
-            formatComboBox.Location = new System.Drawing.Point(253, 230);
-            formatComboBox.Name = "comboBox1";
-            formatComboBox.Size = new System.Drawing.Size(118, 24);
-            formatComboBox.TabIndex = 95;
-            formatComboBox.SelectedIndexChanged += new System.EventHandler(this.FormatComboBoxChanged);
+            outlookVersionComboBox.Location = new System.Drawing.Point(253, 230);
+            outlookVersionComboBox.Name = "comboBox1";
+            outlookVersionComboBox.Size = new System.Drawing.Size(118, 24);
+            outlookVersionComboBox.TabIndex = 95;
+            outlookVersionComboBox.SelectedIndexChanged += new System.EventHandler(this.OutlookVersionComboBoxChanged);
             // 
             // comboBox2
             // 
-            dateComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            dateComboBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            dateComboBox.FormattingEnabled = true;
-            dateComboBox.Items.AddRange(new object[] {
+            outputFormatComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            outputFormatComboBox.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            outputFormatComboBox.FormattingEnabled = true;
+            outputFormatComboBox.Items.AddRange(new object[] {
             "PST Unicode (Outlook 2010/2013 and newer)",
             "PST ANSI 32 Bit (2GB) Outlook 2003 and older",
             "PST ANSI (4GB)  Outlook 2003 with patch and newer",
@@ -353,11 +353,11 @@ namespace Mbox2Pst {
             "MBOX",
             "HTML",
             "PDF"});
-            dateComboBox.Location = new System.Drawing.Point(253, 280);
-            dateComboBox.Name = "comboBox2";
-            dateComboBox.Size = new System.Drawing.Size(398, 24);
-            dateComboBox.TabIndex = 94;
-            dateComboBox.SelectedIndexChanged += new System.EventHandler(this.SplitComboBoxChanged);
+            outputFormatComboBox.Location = new System.Drawing.Point(253, 280);
+            outputFormatComboBox.Name = "comboBox2";
+            outputFormatComboBox.Size = new System.Drawing.Size(398, 24);
+            outputFormatComboBox.TabIndex = 94;
+            outputFormatComboBox.SelectedIndexChanged += new System.EventHandler(this.OutputFormatComboBoxChanged);
             // 
             // label6
             // 
@@ -377,17 +377,17 @@ namespace Mbox2Pst {
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(670, 468);
             this.Controls.Add(formatLabel);
-            this.Controls.Add(formatComboBox);
-            this.Controls.Add(dateComboBox);
+            this.Controls.Add(outlookVersionComboBox);
+            this.Controls.Add(outputFormatComboBox);
             this.Controls.Add(helpPictureBox);
             this.Controls.Add(removeAllButton);
             this.Controls.Add(buyPictureBox);
-            this.Controls.Add(actionButton);
-            this.Controls.Add(iconPictureBox);
-            this.Controls.Add(bannerPictureBox);
-            this.Controls.Add(addFilesButton);
+            this.Controls.Add(stopButton);
+            this.Controls.Add(stopPictureBox);
+            this.Controls.Add(addFilesPictureBox);
+            this.Controls.Add(addFolderButton);
             this.Controls.Add(upgradePictureBox);
-            this.Controls.Add(logoPictureBox);
+            this.Controls.Add(convertPictureBox);
             this.Controls.Add(fileGrid);
             this.Controls.Add(outputPathTextBox);
             this.Controls.Add(descriptionLabel);
@@ -409,10 +409,10 @@ namespace Mbox2Pst {
             this.Text = "Mbox2Pst";
             this.Load += new System.EventHandler(this.OnFormLoad);
             ((System.ComponentModel.ISupportInitialize)fileGrid).EndInit();
-            ((System.ComponentModel.ISupportInitialize)logoPictureBox).EndInit();
+            ((System.ComponentModel.ISupportInitialize)convertPictureBox).EndInit();
             ((System.ComponentModel.ISupportInitialize)upgradePictureBox).EndInit();
-            ((System.ComponentModel.ISupportInitialize)bannerPictureBox).EndInit();
-            ((System.ComponentModel.ISupportInitialize)iconPictureBox).EndInit();
+            ((System.ComponentModel.ISupportInitialize)addFilesPictureBox).EndInit();
+            ((System.ComponentModel.ISupportInitialize)stopPictureBox).EndInit();
             ((System.ComponentModel.ISupportInitialize)buyPictureBox).EndInit();
             ((System.ComponentModel.ISupportInitialize)helpPictureBox).EndInit();
             this.ResumeLayout(false);

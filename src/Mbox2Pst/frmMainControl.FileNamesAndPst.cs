@@ -323,7 +323,7 @@ namespace Mbox2Pst
 							text2 = text2.Remove(0, num2 + 1);
 						}
 					}
-					ReadFolderStructure(num, 0, folderInfo, "", fileList[num].ToString(), "");
+					ExportMailboxFile(num, 0, folderInfo, "", fileList[num].ToString(), "");
 					num++;
 				}
 				// The PST is closed before the result is reported and the output location is

@@ -16,7 +16,7 @@ namespace Mbox2Pst
 		/// <summary>
 		/// Remove all: empties the list of files, the grid and the count.
 		/// </summary>
-		private void OnFormShown(object sender, EventArgs e)
+		private void RemoveAllButtonClick(object sender, EventArgs e)
 		{
 			fileList.Clear();
 			fileItems.Clear();
@@ -26,17 +26,17 @@ namespace Mbox2Pst
 		}
 
 		/// <summary>
-		/// Rebuilds the proposed destination on every format change: index 0 gets a CSV file path,
-		/// all others a time-stamped desktop folder.
+		/// Rebuilds the proposed destination on every Outlook version change: index 0 gets a CSV
+		/// file path, all others a time-stamped desktop folder.
 		/// </summary>
-		private void FormatComboBoxChanged(object sender, EventArgs e)
+		private void OutlookVersionComboBoxChanged(object sender, EventArgs e)
 		{
-			// Cleared first so no path from the previous format survives.
+			// Cleared first so no path from the previous version survives.
 			outputPathTextBox.Text = "";
-			formatIndex = formatComboBox.SelectedIndex;
-			if (formatIndex == 0)
+			outlookVersionIndex = outlookVersionComboBox.SelectedIndex;
+			if (outlookVersionIndex == 0)
 			{
-				dateComboBox.Enabled = false;
+				outputFormatComboBox.Enabled = false;
 				outputPathTextBox.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 				saveFileDialog.InitialDirectory = outputPathTextBox.Text;
 				outputFolderName = "Export Report";
@@ -49,14 +49,14 @@ namespace Mbox2Pst
 			}
 			else
 			{
-				// Index 5, like the report, takes no date naming choice.
-				if (formatIndex == 5)
+				// Index 5, like the report, leaves the output list disabled.
+				if (outlookVersionIndex == 5)
 				{
-					dateComboBox.Enabled = false;
+					outputFormatComboBox.Enabled = false;
 				}
 				else
 				{
-					dateComboBox.Enabled = true;
+					outputFormatComboBox.Enabled = true;
 				}
 				string text3 = DateTime.Now.ToString("_ddMMyyyyHHmm");
 				string text4 = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
@@ -66,15 +66,15 @@ namespace Mbox2Pst
 			}
 		}
 
-		private void SplitComboBoxChanged(object sender, EventArgs e)
+		private void OutputFormatComboBoxChanged(object sender, EventArgs e)
 		{
-			fileNameFormat = dateComboBox.SelectedIndex;
+			fileNameFormat = outputFormatComboBox.SelectedIndex;
 		}
 
 		/// <summary>
 		/// Adds mailbox files; the folder of the first one is the source folder.
 		/// </summary>
-		private void BannerPictureBoxClick(object sender, EventArgs e)
+		private void AddFilesPictureBoxClick(object sender, EventArgs e)
 		{
 			if (openFilesDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -86,7 +86,7 @@ namespace Mbox2Pst
 		/// <summary>
 		/// Adds a folder: every file in it and in its sub-folders.
 		/// </summary>
-		private void AddFilesButtonClick(object sender, EventArgs e)
+		private void AddFolderButtonClick(object sender, EventArgs e)
 		{
 			if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -100,38 +100,38 @@ namespace Mbox2Pst
 		/// Converts the listed files into the output that the format list names. PST asks for the
 		/// data file first, through saveFileDialog.
 		/// </summary>
-		private void LogoPictureBoxClick(object sender, EventArgs e)
+		private void ConvertPictureBoxClick(object sender, EventArgs e)
 		{
 			if (fileList.Count == 0)
 			{
 				TopMostMessageBox.Show("Please add mailbox files first.", messageCaption);
 				return;
 			}
-			switch (dateComboBox.Enabled ? dateComboBox.SelectedIndex : 0)
+			switch (outputFormatComboBox.Enabled ? outputFormatComboBox.SelectedIndex : 0)
 			{
 				case 3:
-					StartWorker(ExportEntriesMode1);
+					StartWorker(ExportToMsg);
 					break;
 				case 4:
-					StartWorker(ExportEntriesMode2);
+					StartWorker(ExportToEml);
 					break;
 				case 5:
-					StartWorker(ExportMboxFoldersShallow);
+					StartWorker(ExportToEmlx);
 					break;
 				case 6:
-					StartWorker(ExportEntriesWordMode7);
+					StartWorker(ExportToRtf);
 					break;
 				case 7:
-					StartWorker(ExportEntriesWhileMode5);
+					StartWorker(ExportToVcf);
 					break;
 				case 8:
-					StartWorker(ExportMboxFolders);
+					StartWorker(ExportToMbox);
 					break;
 				case 9:
-					StartWorker(ExportEntriesMode6);
+					StartWorker(ExportToHtml);
 					break;
 				case 10:
-					StartWorker(ExportEntriesWordWhileMode8);
+					StartWorker(ExportToPdf);
 					break;
 				default:
 					saveFileDialog.ShowDialog();
@@ -167,17 +167,17 @@ namespace Mbox2Pst
 			progressBar.Visible = true;
 			descriptionLabel.Visible = true;
 			fileNameLabel.Visible = true;
-			actionButton.Visible = true;
+			stopButton.Visible = true;
 			workerThread = new Thread(job);
 			workerThread.Start();
 		}
 
-		private void ActionButtonClick(object sender, EventArgs e)
+		private void StopButtonClick(object sender, EventArgs e)
 		{
 			cancelRequested = true;
 		}
 
-		private void IconPictureBoxClick(object sender, EventArgs e)
+		private void StopPictureBoxClick(object sender, EventArgs e)
 		{
 			cancelRequested = true;
 		}

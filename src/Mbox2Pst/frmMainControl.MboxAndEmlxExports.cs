@@ -15,7 +15,7 @@ namespace Mbox2Pst
         /// Exports each listed mailbox file into a mirror of the source's subfolder layout. It then
         /// reports the result and opens the output folder and the summary file.
         /// </summary>
-        private void ExportMboxFolders()
+        private void ExportToMbox()
         {
             try
             {
@@ -114,7 +114,7 @@ namespace Mbox2Pst
 
                         }
 
-                    ReadFolderStructure(s, 4, null, spPath, fileList[s].ToString(), "");
+                    ExportMailboxFile(s, 4, null, spPath, fileList[s].ToString(), "");
 
                     s++;
                 }
@@ -177,10 +177,10 @@ namespace Mbox2Pst
         }
 
         /// <summary>
-        /// Same steps as ExportMboxFolders, but it passes 3 instead of 4 to ReadFolderStructure and
+        /// Same steps as ExportToMbox, but it passes 3 instead of 4 to ExportMailboxFile and
         /// does not dispose MboxWriter.
         /// </summary>
-        private void ExportMboxFoldersShallow()
+        private void ExportToEmlx()
         {
             try
             {
@@ -241,7 +241,7 @@ namespace Mbox2Pst
 
                     }
 
-                    // Same root stripping as the deep export, so every listed path must start with
+                    // Same root stripping as ExportToMbox, so every listed path must start with
                     // sourcePath.
                     string srcPath = fileList[s].ToString().Substring(IptPathLength + 1);
                     if (iPos != -1)
@@ -265,7 +265,7 @@ namespace Mbox2Pst
 
                         }
 
-                    ReadFolderStructure(s, 3, null, spPath, fileList[s].ToString(), "");
+                    ExportMailboxFile(s, 3, null, spPath, fileList[s].ToString(), "");
 
                     s++;
                 }

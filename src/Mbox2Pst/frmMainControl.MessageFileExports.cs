@@ -14,7 +14,7 @@ namespace Mbox2Pst
 		/// Converts every entry in fileList in mode 2, mirroring each entry's folders below the
 		/// output folder, then reports the outcome and opens the output folder.
 		/// </summary>
-		private void ExportEntriesMode2()
+		private void ExportToEml()
 		{
 			try
 			{
@@ -23,7 +23,7 @@ namespace Mbox2Pst
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					// This is checked once per entry, before the entry starts. An entry already
-					// handed to ReadFolderStructure is not interrupted here.
+					// handed to ExportMailboxFile is not interrupted here.
 					if (this.cancelRequested)
 					{
 						break;
@@ -119,7 +119,7 @@ namespace Mbox2Pst
 					}
 					// The second argument is this method's mode number. The sibling methods differ
 					// only in this value, plus the Word session in modes 7 and 8.
-					this.ReadFolderStructure(i, 2, null, path, this.fileList[i].ToString(), "");
+					this.ExportMailboxFile(i, 2, null, path, this.fileList[i].ToString(), "");
 				}
 				string text5;
 				if (this.cancelRequested)
@@ -167,9 +167,9 @@ namespace Mbox2Pst
 			}
 		}
 		/// <summary>
-		/// Same flow as ExportEntriesMode2, passing mode 1.
+		/// Same flow as ExportToEml, passing mode 1.
 		/// </summary>
-		private void ExportEntriesMode1()
+		private void ExportToMsg()
 		{
 			try
 			{
@@ -222,7 +222,7 @@ namespace Mbox2Pst
 					{
 						path = this.outputPathTextBox.Text;
 					}
-					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
 					string text3 = this.fileList[i].ToString().Substring(length + 1);
 					num = this.sourcePath.ToString().LastIndexOf('\\');
@@ -248,7 +248,7 @@ namespace Mbox2Pst
 							text3 = text3.Remove(0, num + 1);
 						}
 					}
-					this.ReadFolderStructure(i, 1, null, path, this.fileList[i].ToString(), "");
+					this.ExportMailboxFile(i, 1, null, path, this.fileList[i].ToString(), "");
 				}
 				string text5;
 				if (this.cancelRequested)
@@ -286,9 +286,9 @@ namespace Mbox2Pst
 			}
 		}
 		/// <summary>
-		/// Same flow as ExportEntriesMode2, passing mode 5.
+		/// Same flow as ExportToEml, passing mode 5.
 		/// </summary>
-		private void ExportEntriesWhileMode5()
+		private void ExportToVcf()
 		{
 			try
 			{
@@ -341,7 +341,7 @@ namespace Mbox2Pst
 					{
 						path = this.outputPathTextBox.Text;
 					}
-					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
 					string text3 = this.fileList[i].ToString().Substring(length + 1);
 					num = this.sourcePath.ToString().LastIndexOf('\\');
@@ -367,7 +367,7 @@ namespace Mbox2Pst
 							text3 = text3.Remove(0, num + 1);
 						}
 					}
-					this.ReadFolderStructure(i, 5, null, path, this.fileList[i].ToString(), "");
+					this.ExportMailboxFile(i, 5, null, path, this.fileList[i].ToString(), "");
 				}
 				string text5;
 				if (this.cancelRequested)
@@ -405,9 +405,9 @@ namespace Mbox2Pst
 			}
 		}
 		/// <summary>
-		/// Same flow as ExportEntriesMode2, passing mode 6.
+		/// Same flow as ExportToEml, passing mode 6.
 		/// </summary>
-		private void ExportEntriesMode6()
+		private void ExportToHtml()
 		{
 			try
 			{
@@ -460,7 +460,7 @@ namespace Mbox2Pst
 					{
 						path = this.outputPathTextBox.Text;
 					}
-					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
 					string text3 = this.fileList[i].ToString().Substring(length + 1);
 					num = this.sourcePath.ToString().LastIndexOf('\\');
@@ -486,7 +486,7 @@ namespace Mbox2Pst
 							text3 = text3.Remove(0, num + 1);
 						}
 					}
-					this.ReadFolderStructure(i, 6, null, path, this.fileList[i].ToString(), "");
+					this.ExportMailboxFile(i, 6, null, path, this.fileList[i].ToString(), "");
 				}
 				string text5;
 				if (this.cancelRequested)
@@ -524,10 +524,10 @@ namespace Mbox2Pst
 			}
 		}
 		/// <summary>
-		/// Same flow as ExportEntriesMode2, passing mode 7, but inside a Word session that is
+		/// Same flow as ExportToEml, passing mode 7, but inside a Word session that is
 		/// opened before the loop and closed after it.
 		/// </summary>
-		private void ExportEntriesWordMode7()
+		private void ExportToRtf()
 		{
 			try
 			{
@@ -605,7 +605,7 @@ namespace Mbox2Pst
 					{
 						path = this.outputPathTextBox.Text;
 					}
-					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
 					string text3 = this.fileList[i].ToString().Substring(length + 1);
 					num = this.sourcePath.ToString().LastIndexOf('\\');
@@ -631,7 +631,7 @@ namespace Mbox2Pst
 							text3 = text3.Remove(0, num + 1);
 						}
 					}
-					this.ReadFolderStructure(i, 7, null, path, this.fileList[i].ToString(), "");
+					this.ExportMailboxFile(i, 7, null, path, this.fileList[i].ToString(), "");
 				}
 				// This is reached only when the loop finishes without an exception; the early
 				// return skips it, and the outer catch closes Word itself. Closing Word before the
@@ -686,9 +686,9 @@ namespace Mbox2Pst
 			}
 		}
 		/// <summary>
-		/// Same flow as ExportEntriesWordMode7, passing mode 8.
+		/// Same flow as ExportToRtf, passing mode 8.
 		/// </summary>
-		private void ExportEntriesWordWhileMode8()
+		private void ExportToPdf()
 		{
 			try
 			{
@@ -766,7 +766,7 @@ namespace Mbox2Pst
 					{
 						path = this.outputPathTextBox.Text;
 					}
-					// Same prefix cut as in ExportEntriesMode2. An entry not under sourcePath
+					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
 					string text3 = this.fileList[i].ToString().Substring(length + 1);
 					num = this.sourcePath.ToString().LastIndexOf('\\');
@@ -792,7 +792,7 @@ namespace Mbox2Pst
 							text3 = text3.Remove(0, num + 1);
 						}
 					}
-					this.ReadFolderStructure(i, 8, null, path, this.fileList[i].ToString(), "");
+					this.ExportMailboxFile(i, 8, null, path, this.fileList[i].ToString(), "");
 				}
 				// This is reached only when the loop finishes without an exception; the outer
 				// catch closes Word itself. Word is closed before the dialogs below.

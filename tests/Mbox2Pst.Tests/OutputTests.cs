@@ -37,7 +37,7 @@ namespace Mbox2Pst.Tests
 				word.InitWord();
 				window.Set("OfficeConverter", word);
 
-				window.Call("ReadFolderStructure", 0, mode, folder, mode == 0 ? "" : output, mailbox, "");
+				window.Call("ExportMailboxFile", 0, mode, folder, mode == 0 ? "" : output, mailbox, "");
 				storage.Dispose();
 				MboxrdStorageWriter writer = window.Get<MboxrdStorageWriter>("MboxWriter");
 				if (writer != null)
@@ -117,10 +117,10 @@ namespace Mbox2Pst.Tests
 
 				// Format 6: year_month_day_hourminute. Both messages share it.
 				window.Set("fileNameFormat", 6);
-				window.Call("ReadFolderStructure", 0, 2, null, output, mailbox, "");
+				window.Call("ExportMailboxFile", 0, 2, null, output, mailbox, "");
 				// Format 0 names the source file after the last backslash: none here, so the index.
 				window.Set("fileNameFormat", 0);
-				window.Call("ReadFolderStructure", 0, 2, null, output, mailbox, "");
+				window.Call("ExportMailboxFile", 0, 2, null, output, mailbox, "");
 
 				Assert.Equal(new[] { "1.eml", "2.eml", "2024_1_2_101.eml", "2024_1_2_101_1.eml" },
 					Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(name => name, StringComparer.Ordinal));
@@ -140,7 +140,7 @@ namespace Mbox2Pst.Tests
 				window.Set("fileNameFormat", 10);
 
 				// A card needs a sender.
-				window.Call("ReadFolderStructure", 0, 5, null, output, mailbox, "");
+				window.Call("ExportMailboxFile", 0, 5, null, output, mailbox, "");
 
 				Assert.Equal(new[] { "2.vcf" }, Directory.GetFiles(output).Select(Path.GetFileName));
 				Assert.Equal(1, window.Get<int>("itemCount"));

@@ -13,7 +13,7 @@ namespace Mbox2Pst.Tests
 		{
 			using (Window window = new Window())
 			{
-				window.ClickClosingDialogs("LogoPictureBoxClick");
+				window.ClickClosingDialogs("ConvertPictureBoxClick");
 
 				Assert.Null(window.Get<Thread>("workerThread"));
 			}
@@ -24,7 +24,7 @@ namespace Mbox2Pst.Tests
 		{
 			using (Window window = new Window())
 			{
-				ComboBox versions = window.Get<ComboBox>("formatComboBox");
+				ComboBox versions = window.Get<ComboBox>("outlookVersionComboBox");
 				versions.SelectedIndex = 1;
 				versions.SelectedIndex = 0;
 
@@ -41,20 +41,20 @@ namespace Mbox2Pst.Tests
 			{
 				window.AddFiles(window.Mailbox("Inbox.mbox", 3));
 				// The list is disabled: convert asks for the data file and starts nothing itself.
-				window.ClickClosingDialogs("LogoPictureBoxClick");
+				window.ClickClosingDialogs("ConvertPictureBoxClick");
 				Assert.Null(window.Get<Thread>("workerThread"));
 
 				string pst = Path.Combine(window.Folder, "mail.pst");
 				window.Get<SaveFileDialog>("saveFileDialog").FileName = pst;
 				window.Call("SaveFileDialogFileOk", null, new System.ComponentModel.CancelEventArgs());
-				Assert.True(window.Get<Button>("actionButton").Visible);
+				Assert.True(window.Get<Button>("stopButton").Visible);
 				window.RunToEnd();
 
 				string listing = File.ReadAllText(pst);
 				Assert.Contains("Folder: /MBOX_Migrate (Inbox)", listing);
 				for (int i = 1; i <= 3; i++)
 					Assert.Contains("Ann Sender <a@example.com>\tSubject " + i + "\t", listing);
-				Assert.False(window.Get<Button>("actionButton").Visible);
+				Assert.False(window.Get<Button>("stopButton").Visible);
 				Assert.Equal(pst, window.Get<TextBox>("outputPathTextBox").Text);
 			}
 		}
@@ -93,7 +93,7 @@ namespace Mbox2Pst.Tests
 				window.AddFiles(window.Mailbox("Big.mbox", 30));
 				window.ChooseOutput(4);
 
-				window.Click("LogoPictureBoxClick");
+				window.Click("ConvertPictureBoxClick");
 				window.RunToEnd();
 
 				Assert.Equal(25, window.Written("*.eml").Length);
@@ -110,12 +110,12 @@ namespace Mbox2Pst.Tests
 				window.AddFiles(window.Mailbox("Inbox.mbox", 10));
 				window.ChooseOutput(4);
 
-				window.Click("LogoPictureBoxClick");
+				window.Click("ConvertPictureBoxClick");
 				// The worker waits on this thread to show its first item before it reads on.
 				DateTime limit = DateTime.Now.AddSeconds(30);
 				while (window.Written("*.eml").Length == 0 && DateTime.Now < limit)
 					Thread.Sleep(20);
-				window.Click("ActionButtonClick");
+				window.Click("StopButtonClick");
 				window.RunToEnd();
 
 				Assert.Single(window.Written("*.eml"));

@@ -69,8 +69,8 @@ namespace Mbox2Pst.Tests
 		/// </summary>
 		public void ChooseOutput(int index)
 		{
-			Get<ComboBox>("formatComboBox").SelectedIndex = 6;
-			Get<ComboBox>("dateComboBox").SelectedIndex = index;
+			Get<ComboBox>("outlookVersionComboBox").SelectedIndex = 6;
+			Get<ComboBox>("outputFormatComboBox").SelectedIndex = index;
 			Get<TextBox>("outputPathTextBox").Text = Path.Combine(Folder, "out");
 		}
 

@@ -15,12 +15,12 @@ namespace Mbox2Pst.Tests
 			using (Window window = new Window())
 			{
 				Assert.True(window.Get<bool>("isEvaluation"));
-				Assert.False(window.Get<Button>("addFilesButton").Visible);
+				Assert.False(window.Get<Button>("addFolderButton").Visible);
 				Assert.False(window.Get<Button>("removeAllButton").Visible);
-				Assert.True(window.Get<PictureBox>("logoPictureBox").Visible);
+				Assert.True(window.Get<PictureBox>("convertPictureBox").Visible);
 				// The blank title is centred with spaces.
 				Assert.Equal("", window.Form.Text.Trim());
-				Assert.False(window.Get<ComboBox>("dateComboBox").Enabled);
+				Assert.False(window.Get<ComboBox>("outputFormatComboBox").Enabled);
 			}
 		}
 
@@ -67,7 +67,7 @@ namespace Mbox2Pst.Tests
 				string mailbox = window.Mailbox("a.mbox", 1);
 				window.AddFiles(mailbox, window.Mailbox("b.mbox", 1));
 
-				window.Click("OnFormShown");
+				window.Click("RemoveAllButtonClick");
 
 				Assert.Empty(window.Get<ArrayList>("fileList"));
 				Assert.Equal("", window.Get<Label>("countLabel").Text);
