@@ -342,7 +342,7 @@ namespace Mbox2Pst
 				}
 				text5 += "\n" + outputPathTextBox.Text.Trim();
 				var text6 = outputPathTextBox.Text;
-				ResetControls();
+				ShowAsFinished();
 				var dialogResult = TopMostMessageBox.Show(text5, messageCaption);
 				if (isEvaluation)
 				{
@@ -369,18 +369,8 @@ namespace Mbox2Pst
 					personalStorage.Dispose();
 				}
 				MessageBox.Show(ex.Message);
-				ResetControls();
+				ShowAsFinished();
 			}
-		}
-
-		private void ResetControls()
-		{
-			ShowAsFinished();
-		}
-
-		private string GetFolderPath(string outputPath)
-		{
-			return getFoldersPath(outputPath);
 		}
 	}
 }

@@ -137,10 +137,10 @@ namespace Mbox2Pst
                     strtMsg = strings.ExportReport;
 
                 strtMsg = strtMsg + strings.FileLocation + outputPathTextBox.Text.Trim();
-                // The output path is read before ReleaseResourceForControl runs. Explorer opens it
+                // The output path is read before ShowAsFinished runs. Explorer opens it
                 // only if it exists as a directory.
                 string logPath = outputPathTextBox.Text;
-                ReleaseResourceForControl();
+                ShowAsFinished();
                 TopMostMessageBox.Show(strtMsg,messageCaption);
 
                 if (this.isEvaluation == true)
@@ -157,7 +157,7 @@ namespace Mbox2Pst
                 // error box.
                 try
                 {
-                    Process p1 = System.Diagnostics.Process.Start(structsFileName(outputPathTextBox.Text.Trim()));
+                    Process p1 = System.Diagnostics.Process.Start(GetFolderPath(outputPathTextBox.Text.Trim()));
                 }
                 catch
                 {
@@ -279,7 +279,7 @@ namespace Mbox2Pst
 
                 strtMsg = strtMsg + strings.FileLocation + outputPathTextBox.Text.Trim();
                 string logPath = outputPathTextBox.Text;
-                ReleaseResourceForControl();
+                ShowAsFinished();
                 System.Windows.Forms.DialogResult dr = TopMostMessageBox.Show(strtMsg, messageCaption);
 
                 if (this.isEvaluation == true)
@@ -293,7 +293,7 @@ namespace Mbox2Pst
 
                 try
                 {
-                    Process p1 = System.Diagnostics.Process.Start(structsFileName(outputPathTextBox.Text.Trim()));
+                    Process p1 = System.Diagnostics.Process.Start(GetFolderPath(outputPathTextBox.Text.Trim()));
                 }
                 catch
                 {
@@ -304,16 +304,6 @@ namespace Mbox2Pst
             {
                 System.Windows.Forms.MessageBox.Show(exc.Message);
             }
-        }
-
-        private void ReleaseResourceForControl()
-        {
-            ShowAsFinished();
-        }
-
-        private string structsFileName(string outputPath)
-        {
-            return getFoldersPath(outputPath);
         }
     }
 }

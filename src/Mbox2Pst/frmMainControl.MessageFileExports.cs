@@ -132,7 +132,7 @@ namespace Mbox2Pst
 				}
 				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
 				string text6 = this.outputPathTextBox.Text;
-				this.SetVisibilityControlFalse();
+				this.ShowAsFinished();
 				TopMostMessageBox.Show(text5, this.messageCaption);
 				// The evaluation edition shows a second dialog after the summary and before the
 				// folder opens.
@@ -153,7 +153,7 @@ namespace Mbox2Pst
 				// stands.
 				try
 				{
-					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -261,7 +261,7 @@ namespace Mbox2Pst
 				}
 				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
 				string text6 = this.outputPathTextBox.Text;
-				this.SetVisibilityControlFalse();
+				this.ShowAsFinished();
 				TopMostMessageBox.Show(text5, this.messageCaption);
 				if (this.isEvaluation)
 				{
@@ -274,7 +274,7 @@ namespace Mbox2Pst
 				}
 				try
 				{
-					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -380,7 +380,7 @@ namespace Mbox2Pst
 				}
 				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
 				string text6 = this.outputPathTextBox.Text;
-				this.SetVisibilityControlFalse();
+				this.ShowAsFinished();
 				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
 				if (this.isEvaluation)
 				{
@@ -393,7 +393,7 @@ namespace Mbox2Pst
 				}
 				try
 				{
-					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -499,7 +499,7 @@ namespace Mbox2Pst
 				}
 				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
 				string text6 = this.outputPathTextBox.Text;
-				this.SetVisibilityControlFalse();
+				this.ShowAsFinished();
 				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
 				if (this.isEvaluation)
 				{
@@ -512,7 +512,7 @@ namespace Mbox2Pst
 				}
 				try
 				{
-					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -654,7 +654,7 @@ namespace Mbox2Pst
 				}
 				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
 				string text6 = this.outputPathTextBox.Text;
-				this.SetVisibilityControlFalse();
+				this.ShowAsFinished();
 				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
 				if (this.isEvaluation)
 				{
@@ -667,7 +667,7 @@ namespace Mbox2Pst
 				}
 				try
 				{
-					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -814,7 +814,7 @@ namespace Mbox2Pst
 				}
 				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
 				string text6 = this.outputPathTextBox.Text;
-				this.SetVisibilityControlFalse();
+				this.ShowAsFinished();
 				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
 				if (this.isEvaluation)
 				{
@@ -827,7 +827,7 @@ namespace Mbox2Pst
 				}
 				try
 				{
-					Process process = Process.Start(this.ReplaceOutFileExtn(this.outputPathTextBox.Text.Trim()));
+					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -844,16 +844,6 @@ namespace Mbox2Pst
 				}
 				DialogResult exception2 = MessageBox.Show(exception.Message);
 			}
-		}
-
-		private void SetVisibilityControlFalse()
-		{
-			this.ShowAsFinished();
-		}
-
-		private string ReplaceOutFileExtn(string outputPath)
-		{
-			return this.getFoldersPath(outputPath);
 		}
 	}
 }
