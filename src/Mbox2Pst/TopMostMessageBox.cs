@@ -21,18 +21,18 @@ namespace Mbox2Pst
 		/// </summary>
 		public static DialogResult Show(string message, string title, MessageBoxButtons buttons)
 		{
-			Form val = new Form();
-			val.Size = new Size(1, 1);
-			val.StartPosition = FormStartPosition.Manual;
+			Form owner = new Form();
+			owner.Size = new Size(1, 1);
+			owner.StartPosition = FormStartPosition.Manual;
 			Rectangle virtualScreen = SystemInformation.VirtualScreen;
-			val.Location = new Point(virtualScreen.Bottom + 10, virtualScreen.Right + 10);
-			val.Show();
-			val.Focus();
-			val.BringToFront();
-			val.TopMost = true;
-			DialogResult result = MessageBox.Show(val, message, title, buttons);
+			owner.Location = new Point(virtualScreen.Bottom + 10, virtualScreen.Right + 10);
+			owner.Show();
+			owner.Focus();
+			owner.BringToFront();
+			owner.TopMost = true;
+			DialogResult result = MessageBox.Show(owner, message, title, buttons);
 			// The owner lives only while the box is open.
-			val.Dispose();
+			owner.Dispose();
 			return result;
 		}
 	}
