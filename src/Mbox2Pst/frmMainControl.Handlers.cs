@@ -42,10 +42,10 @@ namespace Mbox2Pst
 				outputFolderName = "Export Report";
 				// The stamp is day, month, four-digit year, hour and minute, so each run proposes
 				// a new name.
-				string text = DateTime.Now.ToString("_ddMMyyyyHHmm");
-				string text2 = "PELVOVIA_EMLPST_Report" + text;
-				saveFileDialog.FileName = text2;
-				outputPathTextBox.Text = outputPathTextBox.Text + "//" + text2 + ".csv";
+				string stamp = DateTime.Now.ToString("_ddMMyyyyHHmm");
+				string reportName = "PELVOVIA_EMLPST_Report" + stamp;
+				saveFileDialog.FileName = reportName;
+				outputPathTextBox.Text = outputPathTextBox.Text + "//" + reportName + ".csv";
 			}
 			else
 			{
@@ -58,10 +58,10 @@ namespace Mbox2Pst
 				{
 					outputFormatComboBox.Enabled = true;
 				}
-				string text3 = DateTime.Now.ToString("_ddMMyyyyHHmm");
-				string text4 = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-				text4 += "//PELVOVIA_EMLPST_Result" + text3;
-				outputPathTextBox.Text = text4;
+				string stamp = DateTime.Now.ToString("_ddMMyyyyHHmm");
+				string resultFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+				resultFolder += "//PELVOVIA_EMLPST_Result" + stamp;
+				outputPathTextBox.Text = resultFolder;
 				outputFolderName = "Result";
 			}
 		}
