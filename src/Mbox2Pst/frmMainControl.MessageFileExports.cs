@@ -19,7 +19,7 @@ namespace Mbox2Pst
 			try
 			{
 				// Captured once and used below to cut the source prefix off each entry.
-				int length = this.sourcePath.TrimEnd('\\').Length;
+				int sourcePathLength = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					// This is checked once per entry, before the entry starts. An entry already
@@ -37,29 +37,29 @@ namespace Mbox2Pst
 							break;
 						}
 					}
-					string text = string.Empty;
-					int num = this.fileList[i].ToString().LastIndexOf('\\');
-					if (num != -1)
+					string mailboxName = string.Empty;
+					int position = this.fileList[i].ToString().LastIndexOf('\\');
+					if (position != -1)
 					{
-						text = this.fileList[i].ToString().Substring(num + 1);
-						this.currentFileName = text;
+						mailboxName = this.fileList[i].ToString().Substring(position + 1);
+						this.currentFileName = mailboxName;
 						// LastIndexOf keeps inner dots, so "a.b.mbox" becomes "a.b".
 						// currentFileName keeps the full name with its extension.
-						num = text.ToString().LastIndexOf('.');
-						if (num != -1)
+						position = mailboxName.LastIndexOf('.');
+						if (position != -1)
 						{
-							text = text.ToString().Substring(0, num);
+							mailboxName = mailboxName.Substring(0, position);
 						}
 					}
 					string path = string.Empty;
-					string text2 = string.Empty;
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string sourceFolderName = string.Empty;
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
 						// The output root is named after the last segment of sourcePath, so
 						// "C:\Mail" under output "D:\Out" gives "D:\Out\Mail".
-						text2 = this.sourcePath.ToString().Substring(num + 1);
-						path = text2;
+						sourceFolderName = this.sourcePath.Substring(position + 1);
+						path = sourceFolderName;
 						// A failure to create the root is ignored and path still names it.
 						// Directory.CreateDirectory below creates any missing parents of the
 						// nested folders itself.
@@ -68,7 +68,7 @@ namespace Mbox2Pst
 							path = this.outputPathTextBox.Text + '\\' + path;
 							if (!Directory.Exists(path))
 							{
-								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+								Directory.CreateDirectory(path);
 							}
 						}
 						catch
@@ -81,79 +81,79 @@ namespace Mbox2Pst
 					}
 					// Every entry is assumed to start with sourcePath plus one separator, and the
 					// rest is its path relative to the source root. With sourcePath "C:\Mail"
-					// (length 7) and entry "C:\Mail\2020\Q1\Inbox.mbox", this gives
+					// (sourcePathLength 7) and entry "C:\Mail\2020\Q1\Inbox.mbox", this gives
 					// "2020\Q1\Inbox.mbox". A shorter entry throws, and the outer catch then ends
 					// the whole run.
-					string text3 = this.fileList[i].ToString().Substring(length + 1);
-					num = this.sourcePath.ToString().LastIndexOf('\\');
+					string relativePath = this.fileList[i].ToString().Substring(sourcePathLength + 1);
+					position = this.sourcePath.LastIndexOf('\\');
 					// When sourcePath has no backslash, this block is skipped. Every entry then
 					// lands directly in the output folder, with no subfolders mirrored.
-					if (num != -1)
+					if (position != -1)
 					{
-						// num still holds the non-negative index from the sourcePath check, which
-						// is what lets the loop start. Each pass peels one leading folder off
-						// text3 and appends it to path, creating that folder if it is absent.
-						// "2020\Q1\Inbox.mbox" ends with path "<out>\Mail\2020\Q1" and text3
-						// "Inbox.mbox".
-						while (num != -1)
+						// position still holds the non-negative index from the sourcePath check,
+						// which is what lets the loop start. Each pass peels one leading folder off
+						// relativePath and appends it to path, creating that folder if it is
+						// absent. "2020\Q1\Inbox.mbox" ends with path "<out>\Mail\2020\Q1" and
+						// relativePath "Inbox.mbox".
+						while (position != -1)
 						{
-							num = text3.IndexOf('\\');
-							if (num == -1)
+							position = relativePath.IndexOf('\\');
+							if (position == -1)
 							{
 								break;
 							}
-							string text4 = text3.Substring(0, num);
-							if (!Directory.Exists(path + '\\' + text4))
+							string subFolderName = relativePath.Substring(0, position);
+							if (!Directory.Exists(path + '\\' + subFolderName))
 							{
-								path = path + '\\' + text4;
+								path = path + '\\' + subFolderName;
 								// Unlike the root folder above, a failure here is not swallowed.
 								// It aborts the run through the outer catch.
-								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+								Directory.CreateDirectory(path);
 							}
 							else
 							{
-								path = path + '\\' + text4;
+								path = path + '\\' + subFolderName;
 							}
-							text3 = text3.Remove(0, num + 1);
+							relativePath = relativePath.Remove(0, position + 1);
 						}
 					}
 					// The second argument is this method's mode number. The sibling methods differ
 					// only in this value, plus the Word session in modes 7 and 8.
 					this.ExportMailboxFile(i, 2, null, path, this.fileList[i].ToString(), "");
 				}
-				string text5;
+				string report;
 				if (this.cancelRequested)
 				{
-					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+					report = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
 				}
 				else
 				{
-					text5 = "Mailboxes are converted successfully" + "\n\n";
+					report = "Mailboxes are converted successfully" + "\n\n";
 				}
-				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
-				string text6 = this.outputPathTextBox.Text;
+				report = report + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string outputFolder = this.outputPathTextBox.Text;
 				this.ShowAsFinished();
-				TopMostMessageBox.Show(text5, this.messageCaption);
+				TopMostMessageBox.Show(report, this.messageCaption);
 				// The evaluation edition shows a second dialog after the summary and before the
 				// folder opens.
 				if (this.isEvaluation)
 				{
-					text5 = "For more details visit our website : http://www.mailtools.example";
-					DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+					report = "For more details visit our website : http://www.mailtools.example";
+					TopMostMessageBox.Show(report, this.messageCaption);
 				}
 				// This check uses the text box value as entered, untrimmed, while the summary
 				// shows the trimmed value.
-				if (Directory.Exists(text6))
+				if (Directory.Exists(outputFolder))
 				{
 					// The path is quoted so that a folder with spaces reaches explorer as one
 					// argument.
-					Process.Start("explorer.exe", "\"" + text6 + "\"");
+					Process.Start("explorer.exe", "\"" + outputFolder + "\"");
 				}
 				// A failure to start the derived target is ignored, so the summary already shown
 				// stands.
 				try
 				{
-					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
+					Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -163,7 +163,7 @@ namespace Mbox2Pst
 			{
 				// Any unhandled failure stops the remaining entries and shows only the exception
 				// message. No summary is shown and no folder is opened.
-				DialogResult exception2 = MessageBox.Show(exception.Message);
+				MessageBox.Show(exception.Message);
 			}
 		}
 		/// <summary>
@@ -173,7 +173,7 @@ namespace Mbox2Pst
 		{
 			try
 			{
-				int length = this.sourcePath.TrimEnd('\\').Length;
+				int sourcePathLength = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)
@@ -187,25 +187,25 @@ namespace Mbox2Pst
 							break;
 						}
 					}
-					string text = string.Empty;
-					int num = this.fileList[i].ToString().LastIndexOf('\\');
-					if (num != -1)
+					string mailboxName = string.Empty;
+					int position = this.fileList[i].ToString().LastIndexOf('\\');
+					if (position != -1)
 					{
-						text = this.fileList[i].ToString().Substring(num + 1);
-						this.currentFileName = text;
-						num = text.ToString().LastIndexOf('.');
-						if (num != -1)
+						mailboxName = this.fileList[i].ToString().Substring(position + 1);
+						this.currentFileName = mailboxName;
+						position = mailboxName.LastIndexOf('.');
+						if (position != -1)
 						{
-							text = text.ToString().Substring(0, num);
+							mailboxName = mailboxName.Substring(0, position);
 						}
 					}
 					string path = string.Empty;
-					string text2 = string.Empty;
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string sourceFolderName = string.Empty;
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						text2 = this.sourcePath.ToString().Substring(num + 1);
-						path = text2;
+						sourceFolderName = this.sourcePath.Substring(position + 1);
+						path = sourceFolderName;
 						try
 						{
 							path = this.outputPathTextBox.Text + '\\' + path;
@@ -224,57 +224,57 @@ namespace Mbox2Pst
 					}
 					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
-					string text3 = this.fileList[i].ToString().Substring(length + 1);
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string relativePath = this.fileList[i].ToString().Substring(sourcePathLength + 1);
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						while (num != -1)
+						while (position != -1)
 						{
-							num = text3.IndexOf('\\');
-							if (num == -1)
+							position = relativePath.IndexOf('\\');
+							if (position == -1)
 							{
 								break;
 							}
-							string text4 = text3.Substring(0, num);
-							if (!Directory.Exists(path + '\\' + text4))
+							string subFolderName = relativePath.Substring(0, position);
+							if (!Directory.Exists(path + '\\' + subFolderName))
 							{
-								path = path + '\\' + text4;
-								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+								path = path + '\\' + subFolderName;
+								Directory.CreateDirectory(path);
 							}
 							else
 							{
-								path = path + '\\' + text4;
+								path = path + '\\' + subFolderName;
 							}
-							text3 = text3.Remove(0, num + 1);
+							relativePath = relativePath.Remove(0, position + 1);
 						}
 					}
 					this.ExportMailboxFile(i, 1, null, path, this.fileList[i].ToString(), "");
 				}
-				string text5;
+				string report;
 				if (this.cancelRequested)
 				{
-					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+					report = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
 				}
 				else
 				{
-					text5 = "Mailboxes are converted successfully" + "\n\n";
+					report = "Mailboxes are converted successfully" + "\n\n";
 				}
-				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
-				string text6 = this.outputPathTextBox.Text;
+				report = report + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string outputFolder = this.outputPathTextBox.Text;
 				this.ShowAsFinished();
-				TopMostMessageBox.Show(text5, this.messageCaption);
+				TopMostMessageBox.Show(report, this.messageCaption);
 				if (this.isEvaluation)
 				{
-					text5 = "For more details visit our website : http://www.mailtools.example";
-					DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+					report = "For more details visit our website : http://www.mailtools.example";
+					TopMostMessageBox.Show(report, this.messageCaption);
 				}
-				if (Directory.Exists(text6))
+				if (Directory.Exists(outputFolder))
 				{
-					Process.Start("explorer.exe", "\"" + text6 + "\"");
+					Process.Start("explorer.exe", "\"" + outputFolder + "\"");
 				}
 				try
 				{
-					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
+					Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -282,7 +282,7 @@ namespace Mbox2Pst
 			}
 			catch (Exception exception)
 			{
-				DialogResult exception2 = MessageBox.Show(exception.Message);
+				MessageBox.Show(exception.Message);
 			}
 		}
 		/// <summary>
@@ -292,7 +292,7 @@ namespace Mbox2Pst
 		{
 			try
 			{
-				int length = this.sourcePath.TrimEnd('\\').Length;
+				int sourcePathLength = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)
@@ -306,25 +306,25 @@ namespace Mbox2Pst
 							break;
 						}
 					}
-					string text = string.Empty;
-					int num = this.fileList[i].ToString().LastIndexOf('\\');
-					if (num != -1)
+					string mailboxName = string.Empty;
+					int position = this.fileList[i].ToString().LastIndexOf('\\');
+					if (position != -1)
 					{
-						text = this.fileList[i].ToString().Substring(num + 1);
-						this.currentFileName = text;
-						num = text.ToString().LastIndexOf('.');
-						if (num != -1)
+						mailboxName = this.fileList[i].ToString().Substring(position + 1);
+						this.currentFileName = mailboxName;
+						position = mailboxName.LastIndexOf('.');
+						if (position != -1)
 						{
-							text = text.ToString().Substring(0, num);
+							mailboxName = mailboxName.Substring(0, position);
 						}
 					}
 					string path = string.Empty;
-					string text2 = string.Empty;
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string sourceFolderName = string.Empty;
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						text2 = this.sourcePath.ToString().Substring(num + 1);
-						path = text2;
+						sourceFolderName = this.sourcePath.Substring(position + 1);
+						path = sourceFolderName;
 						try
 						{
 							path = this.outputPathTextBox.Text + '\\' + path;
@@ -343,57 +343,57 @@ namespace Mbox2Pst
 					}
 					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
-					string text3 = this.fileList[i].ToString().Substring(length + 1);
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string relativePath = this.fileList[i].ToString().Substring(sourcePathLength + 1);
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						while (num != -1)
+						while (position != -1)
 						{
-							num = text3.IndexOf('\\');
-							if (num == -1)
+							position = relativePath.IndexOf('\\');
+							if (position == -1)
 							{
 								break;
 							}
-							string text4 = text3.Substring(0, num);
-							if (!Directory.Exists(path + '\\' + text4))
+							string subFolderName = relativePath.Substring(0, position);
+							if (!Directory.Exists(path + '\\' + subFolderName))
 							{
-								path = path + '\\' + text4;
-								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+								path = path + '\\' + subFolderName;
+								Directory.CreateDirectory(path);
 							}
 							else
 							{
-								path = path + '\\' + text4;
+								path = path + '\\' + subFolderName;
 							}
-							text3 = text3.Remove(0, num + 1);
+							relativePath = relativePath.Remove(0, position + 1);
 						}
 					}
 					this.ExportMailboxFile(i, 5, null, path, this.fileList[i].ToString(), "");
 				}
-				string text5;
+				string report;
 				if (this.cancelRequested)
 				{
-					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+					report = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
 				}
 				else
 				{
-					text5 = "Mailboxes are converted successfully" + "\n\n";
+					report = "Mailboxes are converted successfully" + "\n\n";
 				}
-				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
-				string text6 = this.outputPathTextBox.Text;
+				report = report + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string outputFolder = this.outputPathTextBox.Text;
 				this.ShowAsFinished();
-				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				TopMostMessageBox.Show(report, this.messageCaption);
 				if (this.isEvaluation)
 				{
-					text5 = "For more details visit our website : http://www.mailtools.example";
-					dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+					report = "For more details visit our website : http://www.mailtools.example";
+					TopMostMessageBox.Show(report, this.messageCaption);
 				}
-				if (Directory.Exists(text6))
+				if (Directory.Exists(outputFolder))
 				{
-					Process process = Process.Start("explorer.exe", "\"" + text6 + "\"");
+					Process.Start("explorer.exe", "\"" + outputFolder + "\"");
 				}
 				try
 				{
-					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
+					Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -401,7 +401,7 @@ namespace Mbox2Pst
 			}
 			catch (Exception exception)
 			{
-				DialogResult exception2 = MessageBox.Show(exception.Message);
+				MessageBox.Show(exception.Message);
 			}
 		}
 		/// <summary>
@@ -411,7 +411,7 @@ namespace Mbox2Pst
 		{
 			try
 			{
-				int length = this.sourcePath.TrimEnd('\\').Length;
+				int sourcePathLength = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)
@@ -425,31 +425,31 @@ namespace Mbox2Pst
 							break;
 						}
 					}
-					string text = string.Empty;
-					int num = this.fileList[i].ToString().LastIndexOf('\\');
-					if (num != -1)
+					string mailboxName = string.Empty;
+					int position = this.fileList[i].ToString().LastIndexOf('\\');
+					if (position != -1)
 					{
-						text = this.fileList[i].ToString().Substring(num + 1);
-						this.currentFileName = text;
-						num = text.ToString().LastIndexOf('.');
-						if (num != -1)
+						mailboxName = this.fileList[i].ToString().Substring(position + 1);
+						this.currentFileName = mailboxName;
+						position = mailboxName.LastIndexOf('.');
+						if (position != -1)
 						{
-							text = text.ToString().Substring(0, num);
+							mailboxName = mailboxName.Substring(0, position);
 						}
 					}
 					string path = string.Empty;
-					string text2 = string.Empty;
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string sourceFolderName = string.Empty;
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						text2 = this.sourcePath.ToString().Substring(num + 1);
-						path = text2;
+						sourceFolderName = this.sourcePath.Substring(position + 1);
+						path = sourceFolderName;
 						try
 						{
 							path = this.outputPathTextBox.Text + '\\' + path;
 							if (!Directory.Exists(path))
 							{
-								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+								Directory.CreateDirectory(path);
 							}
 						}
 						catch
@@ -462,57 +462,57 @@ namespace Mbox2Pst
 					}
 					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
-					string text3 = this.fileList[i].ToString().Substring(length + 1);
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string relativePath = this.fileList[i].ToString().Substring(sourcePathLength + 1);
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						while (num != -1)
+						while (position != -1)
 						{
-							num = text3.IndexOf('\\');
-							if (num == -1)
+							position = relativePath.IndexOf('\\');
+							if (position == -1)
 							{
 								break;
 							}
-							string text4 = text3.Substring(0, num);
-							if (!Directory.Exists(path + '\\' + text4))
+							string subFolderName = relativePath.Substring(0, position);
+							if (!Directory.Exists(path + '\\' + subFolderName))
 							{
-								path = path + '\\' + text4;
-								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+								path = path + '\\' + subFolderName;
+								Directory.CreateDirectory(path);
 							}
 							else
 							{
-								path = path + '\\' + text4;
+								path = path + '\\' + subFolderName;
 							}
-							text3 = text3.Remove(0, num + 1);
+							relativePath = relativePath.Remove(0, position + 1);
 						}
 					}
 					this.ExportMailboxFile(i, 6, null, path, this.fileList[i].ToString(), "");
 				}
-				string text5;
+				string report;
 				if (this.cancelRequested)
 				{
-					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+					report = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
 				}
 				else
 				{
-					text5 = "Mailboxes are converted successfully" + "\n\n";
+					report = "Mailboxes are converted successfully" + "\n\n";
 				}
-				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
-				string text6 = this.outputPathTextBox.Text;
+				report = report + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string outputFolder = this.outputPathTextBox.Text;
 				this.ShowAsFinished();
-				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				TopMostMessageBox.Show(report, this.messageCaption);
 				if (this.isEvaluation)
 				{
-					text5 = "For more details visit our website : http://www.mailtools.example";
-					dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+					report = "For more details visit our website : http://www.mailtools.example";
+					TopMostMessageBox.Show(report, this.messageCaption);
 				}
-				if (Directory.Exists(text6))
+				if (Directory.Exists(outputFolder))
 				{
-					Process process = Process.Start("explorer.exe", "\"" + text6 + "\"");
+					Process.Start("explorer.exe", "\"" + outputFolder + "\"");
 				}
 				try
 				{
-					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
+					Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -520,7 +520,7 @@ namespace Mbox2Pst
 			}
 			catch (Exception exception)
 			{
-				DialogResult exception2 = MessageBox.Show(exception.Message);
+				MessageBox.Show(exception.Message);
 			}
 		}
 		/// <summary>
@@ -543,10 +543,10 @@ namespace Mbox2Pst
 				// not be started.
 				try
 				{
-					int num = this.OfficeConverter.InitWord();
+					int initResult = this.OfficeConverter.InitWord();
 					// A result of 4 ends the method before any entry is processed, with no summary
 					// and no folder opened. Every other result goes on to the loop.
-					if (num == 4)
+					if (initResult == 4)
 					{
 						string message = "Failed to initialize Microsoft Word Instance.";
 						TopMostMessageBox.Show(message, this.messageCaption);
@@ -556,7 +556,7 @@ namespace Mbox2Pst
 				catch
 				{
 				}
-				int length = this.sourcePath.TrimEnd('\\').Length;
+				int sourcePathLength = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)
@@ -570,31 +570,31 @@ namespace Mbox2Pst
 							break;
 						}
 					}
-					string text = string.Empty;
-					int num = this.fileList[i].ToString().LastIndexOf('\\');
-					if (num != -1)
+					string mailboxName = string.Empty;
+					int position = this.fileList[i].ToString().LastIndexOf('\\');
+					if (position != -1)
 					{
-						text = this.fileList[i].ToString().Substring(num + 1);
-						this.currentFileName = text;
-						num = text.ToString().LastIndexOf('.');
-						if (num != -1)
+						mailboxName = this.fileList[i].ToString().Substring(position + 1);
+						this.currentFileName = mailboxName;
+						position = mailboxName.LastIndexOf('.');
+						if (position != -1)
 						{
-							text = text.ToString().Substring(0, num);
+							mailboxName = mailboxName.Substring(0, position);
 						}
 					}
 					string path = string.Empty;
-					string text2 = string.Empty;
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string sourceFolderName = string.Empty;
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						text2 = this.sourcePath.ToString().Substring(num + 1);
-						path = text2;
+						sourceFolderName = this.sourcePath.Substring(position + 1);
+						path = sourceFolderName;
 						try
 						{
 							path = this.outputPathTextBox.Text + '\\' + path;
 							if (!Directory.Exists(path))
 							{
-								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+								Directory.CreateDirectory(path);
 							}
 						}
 						catch
@@ -607,28 +607,28 @@ namespace Mbox2Pst
 					}
 					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
-					string text3 = this.fileList[i].ToString().Substring(length + 1);
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string relativePath = this.fileList[i].ToString().Substring(sourcePathLength + 1);
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						while (num != -1)
+						while (position != -1)
 						{
-							num = text3.IndexOf('\\');
-							if (num == -1)
+							position = relativePath.IndexOf('\\');
+							if (position == -1)
 							{
 								break;
 							}
-							string text4 = text3.Substring(0, num);
-							if (!Directory.Exists(path + '\\' + text4))
+							string subFolderName = relativePath.Substring(0, position);
+							if (!Directory.Exists(path + '\\' + subFolderName))
 							{
-								path = path + '\\' + text4;
-								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+								path = path + '\\' + subFolderName;
+								Directory.CreateDirectory(path);
 							}
 							else
 							{
-								path = path + '\\' + text4;
+								path = path + '\\' + subFolderName;
 							}
-							text3 = text3.Remove(0, num + 1);
+							relativePath = relativePath.Remove(0, position + 1);
 						}
 					}
 					this.ExportMailboxFile(i, 7, null, path, this.fileList[i].ToString(), "");
@@ -643,31 +643,31 @@ namespace Mbox2Pst
 				catch
 				{
 				}
-				string text5;
+				string report;
 				if (this.cancelRequested)
 				{
-					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+					report = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
 				}
 				else
 				{
-					text5 = "Mailboxes are converted successfully" + "\n\n";
+					report = "Mailboxes are converted successfully" + "\n\n";
 				}
-				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
-				string text6 = this.outputPathTextBox.Text;
+				report = report + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string outputFolder = this.outputPathTextBox.Text;
 				this.ShowAsFinished();
-				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				TopMostMessageBox.Show(report, this.messageCaption);
 				if (this.isEvaluation)
 				{
-					text5 = "For more details visit our website : http://www.mailtools.example";
-					dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+					report = "For more details visit our website : http://www.mailtools.example";
+					TopMostMessageBox.Show(report, this.messageCaption);
 				}
-				if (Directory.Exists(text6))
+				if (Directory.Exists(outputFolder))
 				{
-					Process process = Process.Start("explorer.exe", "\"" + text6 + "\"");
+					Process.Start("explorer.exe", "\"" + outputFolder + "\"");
 				}
 				try
 				{
-					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
+					Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -682,7 +682,7 @@ namespace Mbox2Pst
 				catch
 				{
 				}
-				DialogResult exception2 = MessageBox.Show(exception.Message);
+				MessageBox.Show(exception.Message);
 			}
 		}
 		/// <summary>
@@ -704,10 +704,10 @@ namespace Mbox2Pst
 				// not be started.
 				try
 				{
-					int num = this.OfficeConverter.InitWord();
+					int initResult = this.OfficeConverter.InitWord();
 					// A result of 4 ends the method before any entry is processed. Every other
 					// result goes on to the loop.
-					if (num == 4)
+					if (initResult == 4)
 					{
 						string message = "Failed to initialize Microsoft Word Instance.";
 						TopMostMessageBox.Show(message, this.messageCaption);
@@ -717,7 +717,7 @@ namespace Mbox2Pst
 				catch
 				{
 				}
-				int length = this.sourcePath.TrimEnd('\\').Length;
+				int sourcePathLength = this.sourcePath.TrimEnd('\\').Length;
 				for (int i = 0; i < this.fileList.Count; i++)
 				{
 					if (this.cancelRequested)
@@ -731,25 +731,25 @@ namespace Mbox2Pst
 							break;
 						}
 					}
-					string text = string.Empty;
-					int num = this.fileList[i].ToString().LastIndexOf('\\');
-					if (num != -1)
+					string mailboxName = string.Empty;
+					int position = this.fileList[i].ToString().LastIndexOf('\\');
+					if (position != -1)
 					{
-						text = this.fileList[i].ToString().Substring(num + 1);
-						this.currentFileName = text;
-						num = text.ToString().LastIndexOf('.');
-						if (num != -1)
+						mailboxName = this.fileList[i].ToString().Substring(position + 1);
+						this.currentFileName = mailboxName;
+						position = mailboxName.LastIndexOf('.');
+						if (position != -1)
 						{
-							text = text.ToString().Substring(0, num);
+							mailboxName = mailboxName.Substring(0, position);
 						}
 					}
 					string path = string.Empty;
-					string text2 = string.Empty;
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string sourceFolderName = string.Empty;
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						text2 = this.sourcePath.ToString().Substring(num + 1);
-						path = text2;
+						sourceFolderName = this.sourcePath.Substring(position + 1);
+						path = sourceFolderName;
 						try
 						{
 							path = this.outputPathTextBox.Text + '\\' + path;
@@ -768,28 +768,28 @@ namespace Mbox2Pst
 					}
 					// Same prefix cut as in ExportToEml. An entry not under sourcePath
 					// throws and ends the run.
-					string text3 = this.fileList[i].ToString().Substring(length + 1);
-					num = this.sourcePath.ToString().LastIndexOf('\\');
-					if (num != -1)
+					string relativePath = this.fileList[i].ToString().Substring(sourcePathLength + 1);
+					position = this.sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						while (num != -1)
+						while (position != -1)
 						{
-							num = text3.IndexOf('\\');
-							if (num == -1)
+							position = relativePath.IndexOf('\\');
+							if (position == -1)
 							{
 								break;
 							}
-							string text4 = text3.Substring(0, num);
-							if (!Directory.Exists(path + '\\' + text4))
+							string subFolderName = relativePath.Substring(0, position);
+							if (!Directory.Exists(path + '\\' + subFolderName))
 							{
-								path = path + '\\' + text4;
-								DirectoryInfo directoryInfo = Directory.CreateDirectory(path);
+								path = path + '\\' + subFolderName;
+								Directory.CreateDirectory(path);
 							}
 							else
 							{
-								path = path + '\\' + text4;
+								path = path + '\\' + subFolderName;
 							}
-							text3 = text3.Remove(0, num + 1);
+							relativePath = relativePath.Remove(0, position + 1);
 						}
 					}
 					this.ExportMailboxFile(i, 8, null, path, this.fileList[i].ToString(), "");
@@ -803,31 +803,31 @@ namespace Mbox2Pst
 				catch
 				{
 				}
-				string text5;
+				string report;
 				if (this.cancelRequested)
 				{
-					text5 = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
+					report = "Demo version has completely created only 25 items." + "\n" + "Please purchase the full version to get access to unlimited number of items." + "\n" + "For more details visit: http://www.mailtools.example";
 				}
 				else
 				{
-					text5 = "Mailboxes are converted successfully" + "\n\n";
+					report = "Mailboxes are converted successfully" + "\n\n";
 				}
-				text5 = text5 + "Output Folder : " + this.outputPathTextBox.Text.Trim();
-				string text6 = this.outputPathTextBox.Text;
+				report = report + "Output Folder : " + this.outputPathTextBox.Text.Trim();
+				string outputFolder = this.outputPathTextBox.Text;
 				this.ShowAsFinished();
-				DialogResult dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+				TopMostMessageBox.Show(report, this.messageCaption);
 				if (this.isEvaluation)
 				{
-					text5 = "For more details visit our website : http://www.mailtools.example";
-					dialogResult = TopMostMessageBox.Show(text5, this.messageCaption);
+					report = "For more details visit our website : http://www.mailtools.example";
+					TopMostMessageBox.Show(report, this.messageCaption);
 				}
-				if (Directory.Exists(text6))
+				if (Directory.Exists(outputFolder))
 				{
-					Process process = Process.Start("explorer.exe", "\"" + text6 + "\"");
+					Process.Start("explorer.exe", "\"" + outputFolder + "\"");
 				}
 				try
 				{
-					Process process = Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
+					Process.Start(this.GetFolderPath(this.outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
@@ -842,7 +842,7 @@ namespace Mbox2Pst
 				catch
 				{
 				}
-				DialogResult exception2 = MessageBox.Show(exception.Message);
+				MessageBox.Show(exception.Message);
 			}
 		}
 	}
