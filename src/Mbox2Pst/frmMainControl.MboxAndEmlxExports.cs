@@ -19,61 +19,61 @@ namespace Mbox2Pst
         {
             try
             {
-                int IptPathLength = sourcePath.TrimEnd('\\').Length;
+                int sourcePathLength = sourcePath.TrimEnd('\\').Length;
 
-                int s = 0;
-                while (s < fileList.Count)
+                int i = 0;
+                while (i < fileList.Count)
                 {
                     // Cancellation is checked only between files, so the file already under way is
                     // finished first.
-                    if (this.cancelRequested == true)
+                    if (this.cancelRequested)
                     {
                         break;
                     }
 
                     // Only indices 0 to 24 are processed, so the evaluation copy handles at most
                     // 25 files.
-                    if (this.isEvaluation == true)
+                    if (this.isEvaluation)
                     {
-                        if (s >= 25)
+                        if (i >= 25)
                         {
                             break;
                         }
                     }
 
-                    String pstfolderName = String.Empty;
+                    String mailboxName = String.Empty;
 
                     // currentFileName is updated only when the path contains a backslash.
                     // Otherwise it keeps the previous file's name.
-                    int iPos = fileList[s].ToString().LastIndexOf('\\');
-                    if (iPos != -1)
+                    int position = fileList[i].ToString().LastIndexOf('\\');
+                    if (position != -1)
                     {
-                        pstfolderName = fileList[s].ToString().Substring(iPos + 1);
-                        currentFileName = pstfolderName;
-                        iPos = pstfolderName.ToString().LastIndexOf('.');
-                        if (iPos != -1)
-                            pstfolderName = pstfolderName.ToString().Substring(0, iPos);
+                        mailboxName = fileList[i].ToString().Substring(position + 1);
+                        currentFileName = mailboxName;
+                        position = mailboxName.LastIndexOf('.');
+                        if (position != -1)
+                            mailboxName = mailboxName.Substring(0, position);
                     }
 
 
-                    string spPath = String.Empty;
-                    string basePath = String.Empty;
+                    string path = String.Empty;
+                    string sourceFolderName = String.Empty;
                     // Output goes under a folder named after the last segment of sourcePath. For
                     // example, "C:\in\mail" gives "<output>\mail".
-                    iPos = sourcePath.ToString().LastIndexOf('\\');
-                    if (iPos != -1)
+                    position = sourcePath.LastIndexOf('\\');
+                    if (position != -1)
                     {
-                        basePath = sourcePath.ToString().Substring(iPos + 1);
-                        spPath = basePath;
-                        // A failure to create the folder is swallowed, and spPath still names it
+                        sourceFolderName = sourcePath.Substring(position + 1);
+                        path = sourceFolderName;
+                        // A failure to create the folder is swallowed, and path still names it
                         // afterwards.
                         try
                         {
-                            spPath = outputPathTextBox.Text + '\\' + spPath;
+                            path = outputPathTextBox.Text + '\\' + path;
 
-                            if (!Directory.Exists(spPath))
+                            if (!Directory.Exists(path))
                             {
-                                DirectoryInfo di1 = Directory.CreateDirectory(spPath);
+                                Directory.CreateDirectory(path);
                             }
                         }
                         catch
@@ -82,41 +82,41 @@ namespace Mbox2Pst
                     }
                     else
                     {
-                        spPath = outputPathTextBox.Text;
+                        path = outputPathTextBox.Text;
 
                     }
 
                     // This strips the source root and one separator, so every listed path must
                     // start with sourcePath. For example, sourcePath "C:\in" and file
                     // "C:\in\a\b\x.mbox" leave "a\b\x.mbox".
-                    string srcPath = fileList[s].ToString().Substring(IptPathLength + 1);
-                    // iPos still holds the result for sourcePath here. If sourcePath has no
+                    string relativePath = fileList[i].ToString().Substring(sourcePathLength + 1);
+                    // position still holds the result for sourcePath here. If sourcePath has no
                     // backslash, no subfolders are recreated and every file lands directly in the
                     // output folder.
-                    if (iPos != -1)
-                        while (iPos != -1)
+                    if (position != -1)
+                        while (position != -1)
                         {
-                            iPos = srcPath.IndexOf('\\');
-                            if (iPos == -1)
+                            position = relativePath.IndexOf('\\');
+                            if (position == -1)
                             {
                                 break;
                             }
-                            string folNam = srcPath.Substring(0, iPos);
-                            if (!Directory.Exists(spPath + '\\' + folNam))
+                            string subFolderName = relativePath.Substring(0, position);
+                            if (!Directory.Exists(path + '\\' + subFolderName))
                             {
-                                spPath = spPath + '\\' + folNam;
-                                DirectoryInfo di1 = Directory.CreateDirectory(spPath);
+                                path = path + '\\' + subFolderName;
+                                Directory.CreateDirectory(path);
                             }
                             else
-                                spPath = spPath + '\\' + folNam;
+                                path = path + '\\' + subFolderName;
 
-                            srcPath = srcPath.Remove(0, iPos + 1);
+                            relativePath = relativePath.Remove(0, position + 1);
 
                         }
 
-                    ExportMailboxFile(s, 4, null, spPath, fileList[s].ToString(), "");
+                    ExportMailboxFile(i, 4, null, path, fileList[i].ToString(), "");
 
-                    s++;
+                    i++;
                 }
 
                 // The writer is disposed after all files, before the report and before the output
@@ -129,35 +129,35 @@ namespace Mbox2Pst
                 }
 
                 
-                string strtMsg;
+                string report;
                 // A cancelled run reports with a different message string.
                 if (this.cancelRequested)
-                    strtMsg = strings.importreport;
+                    report = strings.importreport;
                 else
-                    strtMsg = strings.ExportReport;
+                    report = strings.ExportReport;
 
-                strtMsg = strtMsg + strings.FileLocation + outputPathTextBox.Text.Trim();
+                report = report + strings.FileLocation + outputPathTextBox.Text.Trim();
                 // The output path is read before ShowAsFinished runs. Explorer opens it
                 // only if it exists as a directory.
-                string logPath = outputPathTextBox.Text;
+                string outputFolder = outputPathTextBox.Text;
                 ShowAsFinished();
-                TopMostMessageBox.Show(strtMsg,messageCaption);
+                TopMostMessageBox.Show(report,messageCaption);
 
-                if (this.isEvaluation == true)
+                if (this.isEvaluation)
                 {
-                    strtMsg = strings.wtrmsg;
-                    DialogResult di = TopMostMessageBox.Show(strtMsg,messageCaption);
+                    report = strings.wtrmsg;
+                    TopMostMessageBox.Show(report,messageCaption);
                 }
 
-                if (Directory.Exists(logPath))
+                if (Directory.Exists(outputFolder))
                 {
-                    Process process = System.Diagnostics.Process.Start("explorer.exe", logPath);
+                    Process.Start("explorer.exe", outputFolder);
                 }
                 // A failure to open the summary file is ignored, so it does not reach the outer
                 // error box.
                 try
                 {
-                    Process p1 = System.Diagnostics.Process.Start(GetFolderPath(outputPathTextBox.Text.Trim()));
+                    Process.Start(GetFolderPath(outputPathTextBox.Text.Trim()));
                 }
                 catch
                 {
@@ -172,7 +172,7 @@ namespace Mbox2Pst
                     this.MboxWriter.Dispose();
                     MboxWriter = null;
                 }
-                System.Windows.Forms.DialogResult dr1 = System.Windows.Forms.MessageBox.Show(exc.Message);
+                MessageBox.Show(exc.Message);
             }
         }
 
@@ -184,51 +184,51 @@ namespace Mbox2Pst
         {
             try
             {
-                int IptPathLength = sourcePath.TrimEnd('\\').Length;
+                int sourcePathLength = sourcePath.TrimEnd('\\').Length;
 
-                int s = 0;
-                while (s < fileList.Count)
+                int i = 0;
+                while (i < fileList.Count)
                 {
-                    if (this.cancelRequested == true)
+                    if (this.cancelRequested)
                     {
                         break;
                     }
 
-                    if (this.isEvaluation == true)
+                    if (this.isEvaluation)
                     {
-                        if (s >= 25)
+                        if (i >= 25)
                         {
                             break;
                         }
                     }
 
-                    String mlfolderName = String.Empty;
+                    String mailboxName = String.Empty;
 
-                    int iPos = fileList[s].ToString().LastIndexOf('\\');
-                    if (iPos != -1)
+                    int position = fileList[i].ToString().LastIndexOf('\\');
+                    if (position != -1)
                     {
-                        mlfolderName = fileList[s].ToString().Substring(iPos + 1);
-                        currentFileName = mlfolderName;
-                        iPos = mlfolderName.ToString().LastIndexOf('.');
-                        if (iPos != -1)
-                            mlfolderName = mlfolderName.ToString().Substring(0, iPos);
+                        mailboxName = fileList[i].ToString().Substring(position + 1);
+                        currentFileName = mailboxName;
+                        position = mailboxName.LastIndexOf('.');
+                        if (position != -1)
+                            mailboxName = mailboxName.Substring(0, position);
                     }
 
 
-                    string spPath = String.Empty;
-                    string basePath = String.Empty;
-                    iPos = sourcePath.ToString().LastIndexOf('\\');
-                    if (iPos != -1)
+                    string path = String.Empty;
+                    string sourceFolderName = String.Empty;
+                    position = sourcePath.LastIndexOf('\\');
+                    if (position != -1)
                     {
-                        basePath = sourcePath.ToString().Substring(iPos + 1);
-                        spPath = basePath;
+                        sourceFolderName = sourcePath.Substring(position + 1);
+                        path = sourceFolderName;
                         try
                         {
-                            spPath = outputPathTextBox.Text + '\\' + spPath;
+                            path = outputPathTextBox.Text + '\\' + path;
 
-                            if (!Directory.Exists(spPath))
+                            if (!Directory.Exists(path))
                             {
-                                DirectoryInfo di1 = Directory.CreateDirectory(spPath);
+                                Directory.CreateDirectory(path);
                             }
                         }
                         catch
@@ -237,63 +237,63 @@ namespace Mbox2Pst
                     }
                     else
                     {
-                        spPath = outputPathTextBox.Text;
+                        path = outputPathTextBox.Text;
 
                     }
 
                     // Same root stripping as ExportToMbox, so every listed path must start with
                     // sourcePath.
-                    string srcPath = fileList[s].ToString().Substring(IptPathLength + 1);
-                    if (iPos != -1)
-                        while (iPos != -1)
+                    string relativePath = fileList[i].ToString().Substring(sourcePathLength + 1);
+                    if (position != -1)
+                        while (position != -1)
                         {
-                            iPos = srcPath.IndexOf('\\');
-                            if (iPos == -1)
+                            position = relativePath.IndexOf('\\');
+                            if (position == -1)
                             {
                                 break;
                             }
-                            string folNam = srcPath.Substring(0, iPos);
-                            if (!Directory.Exists(spPath + '\\' + folNam))
+                            string subFolderName = relativePath.Substring(0, position);
+                            if (!Directory.Exists(path + '\\' + subFolderName))
                             {
-                                spPath = spPath + '\\' + folNam;
-                                DirectoryInfo di1 = Directory.CreateDirectory(spPath);
+                                path = path + '\\' + subFolderName;
+                                Directory.CreateDirectory(path);
                             }
                             else
-                                spPath = spPath + '\\' + folNam;
+                                path = path + '\\' + subFolderName;
 
-                            srcPath = srcPath.Remove(0, iPos + 1);
+                            relativePath = relativePath.Remove(0, position + 1);
 
                         }
 
-                    ExportMailboxFile(s, 3, null, spPath, fileList[s].ToString(), "");
+                    ExportMailboxFile(i, 3, null, path, fileList[i].ToString(), "");
 
-                    s++;
+                    i++;
                 }
 
 
-                string strtMsg;
+                string report;
                 if (this.cancelRequested)
-                    strtMsg = strings.importreport;
+                    report = strings.importreport;
                 else
-                    strtMsg = strings.ExportReport;
+                    report = strings.ExportReport;
 
-                strtMsg = strtMsg + strings.FileLocation + outputPathTextBox.Text.Trim();
-                string logPath = outputPathTextBox.Text;
+                report = report + strings.FileLocation + outputPathTextBox.Text.Trim();
+                string outputFolder = outputPathTextBox.Text;
                 ShowAsFinished();
-                System.Windows.Forms.DialogResult dr = TopMostMessageBox.Show(strtMsg, messageCaption);
+                TopMostMessageBox.Show(report, messageCaption);
 
-                if (this.isEvaluation == true)
+                if (this.isEvaluation)
                 {
-                    strtMsg = strings.wtrmsg;
-                    DialogResult di = TopMostMessageBox.Show(strtMsg, messageCaption);
+                    report = strings.wtrmsg;
+                    TopMostMessageBox.Show(report, messageCaption);
                 }
 
-                if (Directory.Exists(logPath))
-                    System.Diagnostics.Process.Start("explorer.exe", logPath);
+                if (Directory.Exists(outputFolder))
+                    Process.Start("explorer.exe", outputFolder);
 
                 try
                 {
-                    Process p1 = System.Diagnostics.Process.Start(GetFolderPath(outputPathTextBox.Text.Trim()));
+                    Process.Start(GetFolderPath(outputPathTextBox.Text.Trim()));
                 }
                 catch
                 {
@@ -302,7 +302,7 @@ namespace Mbox2Pst
             }
             catch (Exception exc)
             {
-                System.Windows.Forms.MessageBox.Show(exc.Message);
+                MessageBox.Show(exc.Message);
             }
         }
     }
