@@ -12,34 +12,34 @@ namespace Mbox2Pst
 		private string BuildMessageFileName(Aspose.Email.Mail.MailMessage message, int messageIndex,
 		                                    string filePath)
 		{
-			var text = string.Empty;
-			var text2 = string.Empty;
-			var text3 = string.Empty;
-			var text4 = string.Empty;
-			var text5 = string.Empty;
-			var text6 = string.Empty;
-			var text7 = string.Empty;
-			var text8 = string.Empty;
-			var text9 = string.Empty;
+			var fileName = string.Empty;
+			var subject = string.Empty;
+			var sender = string.Empty;
+			var day = string.Empty;
+			var month = string.Empty;
+			var year = string.Empty;
+			var hour = string.Empty;
+			var minute = string.Empty;
+			var second = string.Empty;
 			// Each part sits in its own try so that a failure, such as a null Subject or From,
 			// only leaves that part empty.
 			try
 			{
-				if (message.Subject.ToString().Length > 0)
+				if (message.Subject.Length > 0)
 				{
-					text2 = message.Subject.ToString();
+					subject = message.Subject;
 					// Characters not allowed in Windows file names become underscores.
-					text2 = text2.Replace(":", "_");
-					text2 = text2.Replace("*", "_");
-					text2 = text2.Replace("?", "_");
-					text2 = text2.Replace(">", "_");
-					text2 = text2.Replace("<", "_");
-					text2 = text2.Replace("|", "_");
-					text2 = text2.Replace("\"", "_");
-					text2 = text2.Replace("\\", "_");
-					text2 = text2.Replace("/", "_");
-					text2 = text2.Replace("\t", "_");
-					text2 = text2.Replace("\n", "_");
+					subject = subject.Replace(":", "_");
+					subject = subject.Replace("*", "_");
+					subject = subject.Replace("?", "_");
+					subject = subject.Replace(">", "_");
+					subject = subject.Replace("<", "_");
+					subject = subject.Replace("|", "_");
+					subject = subject.Replace("\"", "_");
+					subject = subject.Replace("\\", "_");
+					subject = subject.Replace("/", "_");
+					subject = subject.Replace("\t", "_");
+					subject = subject.Replace("\n", "_");
 				}
 			}
 			catch
@@ -49,18 +49,18 @@ namespace Mbox2Pst
 			{
 				if (message.From.ToString().Length > 0)
 				{
-					text3 = message.From.ToString();
-					text3 = text3.Replace(":", "_");
-					text3 = text3.Replace("*", "_");
-					text3 = text3.Replace("?", "_");
-					text3 = text3.Replace(">", "_");
-					text3 = text3.Replace("<", "_");
-					text3 = text3.Replace("|", "_");
-					text3 = text3.Replace("\"", "_");
-					text3 = text3.Replace("\\", "_");
-					text3 = text3.Replace("/", "_");
-					text3 = text3.Replace("\t", "_");
-					text3 = text3.Replace("\n", "_");
+					sender = message.From.ToString();
+					sender = sender.Replace(":", "_");
+					sender = sender.Replace("*", "_");
+					sender = sender.Replace("?", "_");
+					sender = sender.Replace(">", "_");
+					sender = sender.Replace("<", "_");
+					sender = sender.Replace("|", "_");
+					sender = sender.Replace("\"", "_");
+					sender = sender.Replace("\\", "_");
+					sender = sender.Replace("/", "_");
+					sender = sender.Replace("\t", "_");
+					sender = sender.Replace("\n", "_");
 				}
 			}
 			catch
@@ -70,12 +70,12 @@ namespace Mbox2Pst
 			{
 				// Date parts are not zero-padded, so 5 March 2021 at 9:07 gives "2021_3_5_97" in
 				// format 6.
-				text4 = message.Date.Day.ToString();
-				text5 = message.Date.Month.ToString();
-				text6 = message.Date.Year.ToString();
-				text7 = message.Date.Hour.ToString();
-				text8 = message.Date.Minute.ToString();
-				text9 = message.Date.Second.ToString();
+				day = message.Date.Day.ToString();
+				month = message.Date.Month.ToString();
+				year = message.Date.Year.ToString();
+				hour = message.Date.Hour.ToString();
+				minute = message.Date.Minute.ToString();
+				second = message.Date.Second.ToString();
 			}
 			catch
 			{
@@ -83,165 +83,165 @@ namespace Mbox2Pst
 			// A fileNameFormat outside 0 to 10 returns an empty string.
 			if (fileNameFormat == 0)
 			{
-				var text11 = string.Empty;
+				var sourceName = string.Empty;
 				// Format 0 uses the source file name without its extension: "C:\mail\Inbox.mbox"
 				// gives "Inbox". A path without a backslash gives an empty name.
-				var num = filePath.LastIndexOf('\\');
-				if (num != -1)
+				var position = filePath.LastIndexOf('\\');
+				if (position != -1)
 				{
-					text11 = filePath.Substring(num + 1);
-					num = text11.ToString().LastIndexOf('.');
-					if (num != -1)
+					sourceName = filePath.Substring(position + 1);
+					position = sourceName.LastIndexOf('.');
+					if (position != -1)
 					{
-						text11 = text11.ToString().Substring(0, num);
+						sourceName = sourceName.Substring(0, position);
 					}
 				}
-				text = text11;
+				fileName = sourceName;
 			}
 			else if (fileNameFormat == 1)
 			{
-				text = string.Concat(new string[]
+				fileName = string.Concat(new string[]
 				{
-					text2,
+					subject,
 					"__",
-					text4,
+					day,
 					"_",
-					text5,
+					month,
 					"_",
-					text6
+					year
 				});
 			}
 			else if (fileNameFormat == 2)
 			{
-				text = string.Concat(new string[]
+				fileName = string.Concat(new string[]
 				{
-					text3,
+					sender,
 					"__",
-					text2,
+					subject,
 					"__",
-					text6,
+					year,
 					"_",
-					text5,
+					month,
 					"_",
-					text4
+					day
 				});
 			}
 			else if (fileNameFormat == 3)
 			{
-				text = string.Concat(new string[]
+				fileName = string.Concat(new string[]
 				{
-					text3,
+					sender,
 					"__",
-					text2,
+					subject,
 					"__",
-					text4,
+					day,
 					"_",
-					text5,
+					month,
 					"_",
-					text6
+					year
 				});
 			}
 			else if (fileNameFormat == 4)
 			{
-				text = string.Concat(new string[]
+				fileName = string.Concat(new string[]
 				{
-					text4,
+					day,
 					"_",
-					text5,
+					month,
 					"_",
-					text6,
+					year,
 					"__",
-					text3,
+					sender,
 					"__",
-					text2
+					subject
 				});
 			}
 			else if (fileNameFormat == 5)
 			{
-				text = string.Concat(new string[]
+				fileName = string.Concat(new string[]
 				{
-					text6,
+					year,
 					"_",
-					text5,
+					month,
 					"_",
-					text4,
+					day,
 					"_._",
-					text7,
+					hour,
 					"__",
-					text8,
+					minute,
 					"__",
-					text9,
+					second,
 					"__",
-					text3,
+					sender,
 					"__",
-					text2
+					subject
 				});
 			}
 			else if (fileNameFormat == 6)
 			{
-				text = string.Concat(new string[]
+				fileName = string.Concat(new string[]
 				{
-					text6,
+					year,
 					"_",
-					text5,
+					month,
 					"_",
-					text4,
+					day,
 					"_",
-					text7,
-					text8
+					hour,
+					minute
 				});
 			}
 			else if (fileNameFormat == 7)
 			{
-				text = string.Concat(new string[]
+				fileName = string.Concat(new string[]
 				{
-					text3,
+					sender,
 					"__",
-					text6,
+					year,
 					"_",
-					text5,
+					month,
 					"_",
-					text4,
+					day,
 					"_",
-					text7,
-					text8
+					hour,
+					minute
 				});
 			}
 			else if (fileNameFormat == 8)
 			{
-				text = string.Concat(new string[]
+				fileName = string.Concat(new string[]
 				{
-					text5,
+					month,
 					"_",
-					text4,
+					day,
 					"_",
-					text6,
+					year,
 					"__",
-					text2,
+					subject,
 					"__",
-					text3
+					sender
 				});
 			}
 			else if (fileNameFormat == 9)
 			{
-				text = string.Concat(new string[]
+				fileName = string.Concat(new string[]
 				{
-					text6,
+					year,
 					"_",
-					text5,
+					month,
 					"_",
-					text4,
+					day,
 					"__",
-					text3,
+					sender,
 					"__",
-					text2
+					subject
 				});
 			}
 			else if (fileNameFormat == 10)
 			{
-				text = messageIndex.ToString();
+				fileName = messageIndex.ToString();
 			}
-			return text;
+			return fileName;
 		}
 
 		private void ExportMailboxToPst()
@@ -252,9 +252,9 @@ namespace Mbox2Pst
 				personalStorage = PersonalStorage.Create(outputPathTextBox.Text.Trim(),
 				                                         FileFormatVersion.Unicode);
 				personalStorage.Store.ChangeDisplayName(saveFileDialog.FileName);
-				var length = sourcePath.TrimEnd('\\').Length;
-				var num = 0;
-				while (num < fileList.Count)
+				var sourcePathLength = sourcePath.TrimEnd('\\').Length;
+				var i = 0;
+				while (i < fileList.Count)
 				{
 					if (cancelRequested)
 					{
@@ -262,21 +262,21 @@ namespace Mbox2Pst
 					}
 					// In evaluation mode the run stops after 25 entries of fileList, counted per
 					// source file, not per message.
-					if (isEvaluation && num >= 25)
+					if (isEvaluation && i >= 25)
 					{
 						break;
 					}
 					FolderInfo folderInfo = null;
-					var text = string.Empty;
-					var num2 = sourcePath.ToString().LastIndexOf('\\');
-					if (num2 != -1)
+					var pstFolderName = string.Empty;
+					var position = sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						text = sourcePath.ToString().Substring(num2 + 1);
+						pstFolderName = sourcePath.Substring(position + 1);
 						try
 						{
 							// If creating the folder named after the source directory throws,
 							// messages go straight into the inbox.
-							folderInfo = personalStorage.CreatePredefinedFolder(text, StandardIpmFolder.Inbox);
+							folderInfo = personalStorage.CreatePredefinedFolder(pstFolderName, StandardIpmFolder.Inbox);
 						}
 						catch
 						{
@@ -291,72 +291,71 @@ namespace Mbox2Pst
 					// The path relative to sourcePath, assuming every entry starts with sourcePath
 					// plus a separator. Source "C:\m" and file "C:\m\A\B\x.mbox" give
 					// "A\B\x.mbox", so subfolders A then B are made and "x.mbox" is left over.
-					var text2 = fileList[num].ToString().Substring(length + 1);
-					num2 = sourcePath.ToString().LastIndexOf('\\');
-					if (num2 != -1)
+					var relativePath = fileList[i].ToString().Substring(sourcePathLength + 1);
+					position = sourcePath.LastIndexOf('\\');
+					if (position != -1)
 					{
-						var num3 = fileList[num].ToString().LastIndexOf('\\');
-						if (num3 != -1)
+						var namePosition = fileList[i].ToString().LastIndexOf('\\');
+						if (namePosition != -1)
 						{
-							var text3 = fileList[num].ToString().Substring(num3 + 1);
-							currentFileName = text3;
+							currentFileName = fileList[i].ToString().Substring(namePosition + 1);
 						}
-						// num2 is not -1 on entry. Each pass takes one directory segment and
+						// position is not -1 on entry. Each pass takes one directory segment and
 						// reuses an existing subfolder of that name before adding a new one.
-						while (num2 != -1)
+						while (position != -1)
 						{
-							num2 = text2.IndexOf('\\');
-							if (num2 == -1)
+							position = relativePath.IndexOf('\\');
+							if (position == -1)
 							{
 								break;
 							}
-							var text4 = text2.Substring(0, num2);
-							var subFolder = folderInfo.GetSubFolder(text4);
+							var subFolderName = relativePath.Substring(0, position);
+							var subFolder = folderInfo.GetSubFolder(subFolderName);
 							if (subFolder == null)
 							{
-								folderInfo = folderInfo.AddSubFolder(text4);
+								folderInfo = folderInfo.AddSubFolder(subFolderName);
 							}
 							else
 							{
 								folderInfo = subFolder;
 							}
-							text2 = text2.Remove(0, num2 + 1);
+							relativePath = relativePath.Remove(0, position + 1);
 						}
 					}
-					ExportMailboxFile(num, 0, folderInfo, "", fileList[num].ToString(), "");
-					num++;
+					ExportMailboxFile(i, 0, folderInfo, "", fileList[i].ToString(), "");
+					i++;
 				}
 				// The PST is closed before the result is reported and the output location is
 				// opened.
 				personalStorage.Dispose();
-				string text5;
+				string report;
 				// A cancelled run is still reported as created. The file holds only the messages
 				// written before the cancel.
 				if (cancelRequested)
 				{
-					text5 = "Important Message!\n Your PST file created successfully.";
+					report = "Important Message!\n Your PST file created successfully.";
 				}
 				else
 				{
-					text5 = "Congratulation \n Your PST file created successfully.";
+					report = "Congratulation \n Your PST file created successfully.";
 				}
-				text5 += "\n" + outputPathTextBox.Text.Trim();
-				var text6 = outputPathTextBox.Text;
+				report += "\n" + outputPathTextBox.Text.Trim();
+				var outputPath = outputPathTextBox.Text;
 				ShowAsFinished();
-				var dialogResult = TopMostMessageBox.Show(text5, messageCaption);
+				TopMostMessageBox.Show(report, messageCaption);
 				if (isEvaluation)
 				{
-					text5 = "This version is fully loaded.Only 25 Emails have been transfered." +
+					report = "This version is fully loaded.Only 25 Emails have been transfered." +
 					        "\nAfter full purchase all emails and folders will complete migrate.";
-					var dialogResult2 = TopMostMessageBox.Show(text5, messageCaption);
+					TopMostMessageBox.Show(report, messageCaption);
 				}
-				if (Directory.Exists(text6))
+				if (Directory.Exists(outputPath))
 				{
-					Process.Start("explorer.exe", text6);
+					Process.Start("explorer.exe", outputPath);
 				}
 				try
 				{
-					var process = Process.Start(GetFolderPath(outputPathTextBox.Text.Trim()));
+					Process.Start(GetFolderPath(outputPathTextBox.Text.Trim()));
 				}
 				catch
 				{
