@@ -59,12 +59,12 @@ namespace Mbox2Pst
 			Process.Start(new ProcessStartInfo("http://www.vendor.example/"));
 		}
 
-		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			Process.Start(new ProcessStartInfo("www.converter-support.example"));
 		}
 
-		private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void linkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			Process.Start(new ProcessStartInfo("http://www.vendor.example/"));
 		}
@@ -120,7 +120,7 @@ namespace Mbox2Pst
 			linkLabel2.TabIndex = 6;
 			linkLabel2.TabStop = true;
 			linkLabel2.Text = "www.converter-support.example";
-			linkLabel2.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
+			linkLabel2.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel2_LinkClicked);
 			label6.AutoSize = true;
 			label6.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
 			label6.Location = new Point(6, 63);
@@ -173,7 +173,7 @@ namespace Mbox2Pst
 			linkLabel4.TabIndex = 12;
 			linkLabel4.TabStop = true;
 			linkLabel4.Text = "http://www.vendorhome.example";
-			linkLabel4.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel3_LinkClicked);
+			linkLabel4.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel4_LinkClicked);
 			label8.AutoSize = true;
 			label8.Font = new Font("Arial", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
 			label8.Location = new Point(15, 87);

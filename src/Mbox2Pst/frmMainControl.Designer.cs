@@ -2,7 +2,7 @@ namespace Mbox2Pst {
     using System;
 
     /// <summary>
-    /// El formulario frmMainControl
+    /// The frmMainControl form
     /// </summary>
     public partial class frmMainControl : System.Windows.Forms.Form {
         private void InitializeComponent() {
